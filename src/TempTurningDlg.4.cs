@@ -3,33 +3,20 @@ using System.Drawing;
 using System;
 using System.Collections.Generic;
 using System.Text;
-using Mileria.GXW3.Framework.Managed.Configuration;
 using Mileria.GXW3.Resource.StringTable.Managed;
-using Mileria.GXW3.Resource.Common;
 using System.Diagnostics.CodeAnalysis;
-using Mileria.GXW3.Standard.Generic;                        // TCore.Pair
-using Mileria.GXW3.Dialog.Common;
-using Mileria.GXW3.Framework.Win32.GUI;                     // Helper
 using Microsoft.Win32;
 
-using Mileria.GXW3.Framework.Win32.UserList;                // UserListDlg
-using Mileria.GXW3.Framework.Win32.GUI.StringTable;         // StringTableAccessor
 
-using Mileria.GXW3.Framework.Win32.Utility;
-using Mileria.GXW3.Standard.Generic.Transfer;
 using System.Linq;
 using C1.Win.C1FlexGrid;
 
 using Mileria.GXW3.Resource.StringTable.Managed;        // StringTableAccessor
 
-using Mileria.GXW3.Teeny3.Gui.Managed;                  // Edge
 using System.IO.Ports;
 using System.Windows.Forms.DataVisualization.Charting;
 
-using Mileria.GXW3.Framework.Win32.GUI;            // Helper
 
-using IUnitToolCommonOperationController;
-using ProfileAccessor;
 
 namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning
 {

@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Mileria.GXW3.Process;
 using Mileria.GXW3.Resource.StringTable.Managed;
-using IUnitToolCommonOperationController;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning

@@ -8,11 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
 using Mileria.GXW3.Resource.StringTable.Managed;
 using System.Threading;
-using Mileria.GXW3.UnitToolHost.Remote;
 using C1.Win.C1FlexGrid;
-using Mileria.GXW3.Proxy.UnitTool.UnitToolMenu;
-using Mileria.GXW3.Dialog.Common;
-using Mileria.GXW3.Proxy.Common.Profile;
 /// <summary>
 /// Name Space for UnitTool Operation
 /// </summary>

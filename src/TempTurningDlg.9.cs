@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Runtime.InteropServices;
 using System.Drawing.Imaging;
 
-using Mileria.GXW3.Resource.StringTable.Managed.StringTableAccessor;
 using C1.Win.C1FlexGrid;
 using System.Windows.Forms.DataVisualization.Charting;
 

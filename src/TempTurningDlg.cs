@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Mileria.GXW3.Resource.StringTable.Managed;
 using C1.Win.C1FlexGrid;
 using System.Threading;
-using Mileria.GXW3.Standard.Generic;
 using Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.ProfileAccess;
 
 namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning

@@ -10,7 +10,6 @@ using System.Windows.Forms;
 
 using Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.ProfileAccess;
 using Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController;
-using Mileria.GXW3.Resource.Common;
 using Mileria.GXW3.Resource.StringTable.Managed;
 
 namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning
