@@ -261,7 +261,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     // Common parameters all go to the common grid. That grid first gets the
                     // ID2002034 group row if it has none, and the category switch below may add a
                     // further group row.
-                    if (kvp.Value.commflg == (short)ENUM_CHCOMM_FLAG.CHCOMM_FLAG_COMM) // 通信共通
+                    if (kvp.Value.commflg == (short)ENUM_COMMON_DATA_FLG.COMMON_DATA_FLG_COMMON) // 通信共通
                     {
                         bool isSameString = false;
                         // Grids and panels are found by their designer Name. If a control is
@@ -538,7 +538,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
             foreach (TempTurningDlg.GRID_DATA item in m_stMonDataList)
             {
-                if (item.ParamData.CHCommflg == (short)ENUM_CHCOMM_FLAG.CHCOMM_FLAG_COMM)
+                if (item.ParamData.CHCommflg == (short)ENUM_COMMON_DATA_FLG.COMMON_DATA_FLG_COMMON)
                 {
                     // Common entries all land in the common grid, whatever their iCH.
                     C1_RightTree_Grid = (C1FlexGrid)m_panel_Common.Controls["m_c1FlexGrid_RightTree_Common"];
@@ -556,7 +556,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 // A CTRL_ORDER entry that matches none of the tests gets no group row of its own.
                 if (param_Category == ENUM_PARAM_GROUP.PARAM_GROUP_CTRL_ORDER)
                 {
-                    if (item.ParamData.CHCommflg == (short)ENUM_CHCOMM_FLAG.CHCOMM_FLAG_COMM)
+                    if (item.ParamData.CHCommflg == (short)ENUM_COMMON_DATA_FLG.COMMON_DATA_FLG_COMMON)
                     {
                         param_Category = ENUM_PARAM_GROUP.PARAM_GROUP_INPUT_SIGNAL;
                     }

@@ -211,6 +211,13 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         public const GXW3StringID IDS_TEMPTURNING_TEMP_GUIDANCE = (GXW3StringID)2000044;
         #endregion
 
+        #region アプリケーション名
+        /// <summary>
+        /// メッセージボックスのタイトル
+        /// </summary>
+        public const GXW3StringID IDS_COMMON_APPNAME = GXW3StringID.IDS_COMMON_APPNAME;
+        #endregion
+
         #region 表示用/共通Combo、特定パラメータ名称
         /// <summary>
         /// （入力有効化）ON/OFF

@@ -555,7 +555,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             for (int i = 0; i < m_stMonParamGridDataList.Count; i++)
             {
                 // Common entries show the bare name; per-channel ones get a one-based "CH" prefix.
-                if (m_stMonParamGridDataList[i].ParamData.CHCommflg == TempTurningHandller.TEMPTURNING_COMMFLG.COMMFLG_COMMON)
+                if (m_stMonParamGridDataList[i].ParamData.CHCommflg == ENUM_COMMON_DATA_FLG.COMMON_DATA_FLG_COMMON)
                 {
                     m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, m_stMonParamGridDataList[i].ParamData.szParamName, 1);
                 }

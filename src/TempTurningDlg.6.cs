@@ -386,7 +386,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                 ST_COLUMN_INFO traceInfoColumn = new ST_COLUMN_INFO(iCH, keyValue, kvp.Value.category, kvp.Value.chart_Type, bAppendInfo);
                                 traceInfoColumns.Add(traceInfoColumn);
 
-                                if (ENUM_CHART_TYPE.CHART_TYPE_PUSHBACK == kvp.Value.chart_Type)
+                                if (ENUM_CHART_TYPE.CHARTTYPE_IO == kvp.Value.chart_Type)
                                 {
                                     serie.YAxisType = AxisType.Primary;
                                     serie.ChartType = SeriesChartType.StepLine;
@@ -499,7 +499,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     var seriesCharType = traceInfoColumns[iLoop - 1].chartType;
                     var sreriesArgb = traceInfoColumns[iLoop - 1].iColorArgb;
                     var visible = traceInfoColumns[iLoop - 1].bVisible;
-                    if (ENUM_CHART_TYPE.CHART_TYPE_PUSHBACK == seriesCharType)
+                    if (ENUM_CHART_TYPE.CHARTTYPE_IO == seriesCharType)
                     {
                         this.m_chart_IOSignal.Series[seriesCounterForIOSignal].Points.Add(point);
                         // Colour and visibility are set again on every row. The values never

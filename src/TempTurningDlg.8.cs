@@ -54,7 +54,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 				ST_ERROR_INFO stErrorInfo = new ST_ERROR_INFO();
 				// The detail is filled in only when the lookup succeeds. Otherwise the dialog
 				// opens without it.
-				if (m_handller.GetErrorInfo(iErrorCode, out stErrorInfo))
+				if (m_handller.GetErrorInfo(iErrorCode, ref stErrorInfo))
 				{
 					errDetailDlg.SetShowErrorDetail(stErrorInfo.iErrorCode, stErrorInfo.szCause, stErrorInfo.szSolution);
 				}
@@ -66,7 +66,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 				}
 
 				ST_ALARM_INFO stAlarmInfo = new ST_ALARM_INFO();
-				if (m_handller.GetAlarmInfo(iAlarmCode, out stAlarmInfo))
+				if (m_handller.GetAlarmInfo(iAlarmCode, ref stAlarmInfo))
 				{
 					errDetailDlg.SetShowAlarmDetail(stAlarmInfo.iAlarmCode, stAlarmInfo.szCause, stAlarmInfo.szSolution);
 				}
@@ -185,37 +185,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 			{
 				double dbValue = GetPositionValue(GridData, dbPrePos, pos);
 
-				//単位テキスト生成
-				string szEngUnit = "";
-				switch (GridData.ParamData.Data_EngUnit)
-				{
-					case ENUM_ENG_UNIT.ENG_UNIT_NONE:
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_MINUTES:
-						szEngUnit = "min";
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_PERCENT:
-						szEngUnit = "%";
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_SECOND:
-						szEngUnit = "s";
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_TEMP_C:
-						szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_DEGC);
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_TEMP_F:
-						szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_DEGF);
-						break;
-					case ENUM_ENG_UNIT.ENG_UNIT_TIMES:
-						szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_TIMES);
-						break;
-				}
-
-				string szFormat = "F";
 				if (m_stringTable.GetString(GXW3StringID.IDCAP_TMPTRN_CHINTERVAL_OCUR) == GridData.ParamData.szParamName)
 				{
 					short iData = 0;
-					if (!m_handller.GetIntervalMode(out iData))
+					if (!m_handller.GetIntervalMode(ref iData))
 					{
 						this.m_chart_BufferMemory.ChartAreas[0].CursorX.Position = 0;
 						return false;
@@ -248,7 +221,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						// plain number.
 						usTemp = Int16.Parse(GridData.ParamData.szParamName.Replace(m_stringTable.GetString(GXW3StringID.IDCAP_COMMON_UPPERLOWERLIMITTHERMOMETER), ""));
 
-						if (!m_handller.GetAlarmMode(GridData.iCH, usTemp, out usData))
+						if (!m_handller.GetAlarmMode(GridData.iCH, usTemp, ref usData))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 							return false;
@@ -270,7 +243,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 12:
 							case 13:
 								Int16[] lowerLimitDeviationMonitorValue = new Int16[4];
-								if (!m_handller.GetCHTargetValMonitor(out lowerLimitDeviationMonitorValue))
+								if (!m_handller.GetCHTargetValMonitor(ref lowerLimitDeviationMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 									return false;
@@ -288,7 +261,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 11:
 							case 14:
 								Int16[] upperLimitDeviationMonitorValue = new Int16[4];
-								if (!m_handller.GetCHTargetValMonitor(out upperLimitDeviationMonitorValue))
+								if (!m_handller.GetCHTargetValMonitor(ref upperLimitDeviationMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 									return false;
@@ -303,7 +276,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 22:
 							case 23:
 								Int16[] lowerLimitMonitorValue = new Int16[4];
-								if (!m_handller.GetCHTargetValSet(out lowerLimitMonitorValue))
+								if (!m_handller.GetCHTargetValSet(ref lowerLimitMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 									return false;
@@ -316,7 +289,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 21:
 							case 24:
 								Int16[] upperLimitMonitorValue = new Int16[4];
-								if (!m_handller.GetCHTargetValSet(out upperLimitMonitorValue))
+								if (!m_handller.GetCHTargetValSet(ref upperLimitMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 									return false;
@@ -329,7 +302,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 					case ENUM_PROT_WAY.PROT_WAY_ADJUST_SENSITIVITY:
 						//設定範囲範囲内化するには偏差 * 2
 						Int16[] adjustSenseMonitorValue = new Int16[4];
-						if (!m_handller.GetCHTargetValMonitor(out adjustSenseMonitorValue))
+						if (!m_handller.GetCHTargetValMonitor(ref adjustSenseMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 							return false;
@@ -339,20 +312,20 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						if (m_handller.GetIsQMode())
 						{
 							Int16[] MonitorValue = new Int16[4];
-							if (!m_handller.GetCHInputRange(out MonitorValue))
+							if (!m_handller.GetCHInputRange(ref MonitorValue))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
 							}
 
 							int[] iRangeInfoMax = new int[2];
-							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMax, out iRangeInfoMax))
+							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMax, ref iRangeInfoMax))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
 							}
 							int[] iRangeInfoMin = new int[2];
-							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMin, out iRangeInfoMin))
+							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMin, ref iRangeInfoMin))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
@@ -378,7 +351,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 					case ENUM_PROT_WAY.PROT_WAY_ROOP_DISCONNECT_DEAD_BAND:
 						//死線内
 						Int16[] BandMonitorValue = new Int16[4];
-						if (!m_handller.GetCHTargetValMonitor(out BandMonitorValue))
+						if (!m_handller.GetCHTargetValMonitor(ref BandMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 							return false;
@@ -388,20 +361,20 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						if (m_handller.GetIsQMode())
 						{
 							Int16[] MonitorValue = new Int16[4];
-							if (!m_handller.GetCHInputRange(out MonitorValue))
+							if (!m_handller.GetCHInputRange(ref MonitorValue))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
 							}
 
 							int[] iRangeInfoMax = new int[2];
-							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMax, out iRangeInfoMax))
+							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMax, ref iRangeInfoMax))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
 							}
 							int[] iRangeInfoMin = new int[2];
-							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMin, out iRangeInfoMin))
+							if (!m_handller.GetRangeInfo(GridData.iCH - 1, MonitorValue[GridData.iCH - 1], m_handller.m_rangeInfoMin, ref iRangeInfoMin))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 								return false;
@@ -419,7 +392,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						break;
 					case ENUM_PROT_WAY.PROT_WAY_NOISE_JUDGE_POSITION:
 						Int16[] judgeMonitorValue = new Int16[4];
-						if (!m_handller.GetCHTargetValMonitor(out judgeMonitorValue))
+						if (!m_handller.GetCHTargetValMonitor(ref judgeMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
 							return false;
@@ -431,26 +404,73 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						break;
 				}
 
-				//pattern 2で切り替える際に、モニター値の後ろに付く小数点最小分解能の有無
-				string szMinIncText = "";
-				if (ENUM_MIN_INC.MIN_INC_ZERO == GridData.ParamData.Data_MinInc)
-				{
-					// With zero decimal places the default ToString is used rather than "F0", so a
-					// fractional result is still shown in full.
-					szMinIncText = dbValue.ToString() + szEngUnit;
-				}
-				else
-				{
-					// The numeric format is built as "F" plus the decimal places, so a resolution
-					// of 2 gives "F2", and 12.345 shows as "12.35" before the unit.
-					szFormat += ((int)GridData.ParamData.Data_MinInc).ToString();
-					szMinIncText = dbValue.ToString(szFormat) + szEngUnit;
-				}
+				string szMinIncText = ConvertToValueString(GridData, dbValue);
 
 				//モニタ値をグリッドに表示
 				m_c1FlexGrid_MonStatus.SetData(GridData.ParamData.iRowIndex, GridData.ParamData.iColIndex, szMinIncText);
 			}
 			return true;
+		}
+
+		/// <summary>
+		/// 値の表示文字列（最小表示幅の桁数＋工学単位）
+		/// </summary>
+		/// <param name="GridData">表示するパラメータ</param>
+		/// <param name="dbValue">値</param>
+		/// <returns>表示文字列</returns>
+		private string ConvertToValueString(GRID_DATA GridData, double dbValue)
+		{
+			//単位テキスト生成
+			string szEngUnit = GetEngUnitText(GridData.ParamData.Data_EngUnit);
+			string szFormat = "F";
+			//pattern 2で切り替える際に、モニター値の後ろに付く小数点最小分解能の有無
+			string szMinIncText = "";
+			if (ENUM_MIN_INC.MIN_INC_ZERO == GridData.ParamData.Data_MinInc)
+			{
+				// With zero decimal places the default ToString is used rather than "F0", so a
+				// fractional result is still shown in full.
+				szMinIncText = dbValue.ToString() + szEngUnit;
+			}
+			else
+			{
+				// The numeric format is built as "F" plus the decimal places, so a resolution
+				// of 2 gives "F2", and 12.345 shows as "12.35" before the unit.
+				szFormat += ((int)GridData.ParamData.Data_MinInc).ToString();
+				szMinIncText = dbValue.ToString(szFormat) + szEngUnit;
+			}
+			return szMinIncText;
+		}
+
+		/// <summary>
+		/// 工学単位の表示文字列
+		/// </summary>
+		private string GetEngUnitText(ENUM_ENG_UNIT engUnit)
+		{
+			string szEngUnit = "";
+			switch (engUnit)
+			{
+				case ENUM_ENG_UNIT.ENG_UNIT_NONE:
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_MINUTES:
+					szEngUnit = "min";
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_PERCENT:
+					szEngUnit = "%";
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_SECOND:
+					szEngUnit = "s";
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_TEMP_C:
+					szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_DEGC);
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_TEMP_F:
+					szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_DEGF);
+					break;
+				case ENUM_ENG_UNIT.ENG_UNIT_TIMES:
+					szEngUnit = m_stringTable.GetString(GXW3StringID.IDCAP_MON_UNIT_TIMES);
+					break;
+			}
+			return szEngUnit;
 		}
 
 		/// <summary>

@@ -12,22 +12,22 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
     {
         #region 定数定義
         //R60TCTRT2TT2ﾕﾆｯﾄｺｰﾄﾞ　基材
-        protected const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2 = 0x00006080; //24736;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2 = 0x00006080; //24736;
         //R60TCTRT2TT2ﾕﾆｯﾄｺｰﾄﾞ　BW
-        protected const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2BW = 0x00006081; //24737;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2BW = 0x00006081; //24737;
         //R60TCRT4ﾕﾆｯﾄｺｰﾄﾞ　基材
-        protected const uint TEMPTURNING_UNITCODE_R60TCRT4 = 0x00006082; //24738;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCRT4 = 0x00006082; //24738;
         //R60TCRT4ﾕﾆｯﾄｺｰﾄﾞ　BW
-        protected const uint TEMPTURNING_UNITCODE_R60TCRT4BW = 0x00006083; //24739;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCRT4BW = 0x00006083; //24739;
         //ｷｬﾘﾌﾞﾚｰｼｮﾝﾓｰﾄﾞ
         //R60TCTRT2TT2ﾕﾆｯﾄｺｰﾄﾞ 基材
-        protected const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2_QMODE = 0x000060A4; //24740;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2_QMODE = 0x000060A4; //24740;
         //R60TCTRT2TT2ﾕﾆｯﾄｺｰﾄﾞ　BW
-        protected const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2BW_QMODE = 0x000060A5; //24741;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCTRT2TT2BW_QMODE = 0x000060A5; //24741;
         //R60TCRT4ﾕﾆｯﾄｺｰﾄﾞ　基材
-        protected const uint TEMPTURNING_UNITCODE_R60TCRT4_QMODE = 0x000060A6; //24742;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCRT4_QMODE = 0x000060A6; //24742;
         //R60TCRT4ﾕﾆｯﾄｺｰﾄﾞ　BW
-        protected const uint TEMPTURNING_UNITCODE_R60TCRT4BW_QMODE = 0x000060A7; //24743;
+        protected internal const uint TEMPTURNING_UNITCODE_R60TCRT4BW_QMODE = 0x000060A7; //24743;
 
         //--タイマ--
         protected const int TEMPTURNING_PROTTIMER_VAL = 5000;	//Protタイマ
