@@ -1,0 +1,140 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using System.Windows.Forms.DataVisualization.Charting;
+using Mileria.GXW3.Resource.StringTable.Managed;
+using Xunit;
+
+namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning.Tests
+{
+    /// <summary>
+    /// The rules, branches and error paths the jobs rest on.
+    /// </summary>
+    public class RuleTests
+    {
+        // The ids of src/StringId.cs (internal there): 3000003 invalid input value; 2020007–2020010 the
+        // monitor screen setting dialog's input errors (vertical axis, time axis, logging, upper/lower).
+
+        /// <summary>The plotted series of both charts (past the placeholders): name, values, visibility, colour.</summary>
+        private static List<string> Trace(TempTurningDlg dlg)
+        {
+            return new[] { "m_chart_BufferMemory", "m_chart_IOSignal" }
+                .SelectMany(name => Ui.Get<Chart>(dlg, name).Series.Where(series => !series.Name.StartsWith("Dummy")))
+                .Select(series => string.Join("|", series.Name, string.Join(",", series.Points.Select(point => point.YValues[0])),
+                    series.Enabled, series.Color.ToArgb()))
+                .ToList();
+        }
+
+        /// <summary>A saved trace, I/O signals included, opens again as the same series and values.</summary>
+        [Fact]
+        public void CsvSaveThenOpenGivesBackTheTrace()
+        {
+            string path = Path.Combine(Path.GetTempPath(), "TempTurningRoundTrip.csv");
+            File.Delete(path);
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                Ui.Memory("U3\\G4", 1);
+                Ui.Register(dlg, 1, "Transistor output flag");
+                int row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH1Transistor output flag");
+                Ui.Pump(() => "1: ON".Equals(dlg.m_c1FlexGrid_MonStatus[row, 2]));
+                JobTests.PlotOnce(dlg);
+                List<string> plotted = Trace(dlg);
+                Assert.Contains("CH1Transistor output flag|1|True|-16776961", plotted);
+
+                Ui.OnModal(Ui.ChooseFile(path));
+                Ui.Click(dlg, "MenuItem_Save");
+                Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(path));
+                Ui.Click(dlg, "MenuItem_Open");
+                Assert.Equal(plotted, Trace(dlg));
+                Ui.Memory("U3\\G4", 0);
+            }
+        }
+
+        /// <summary>Plot start with nothing registered says so and plots nothing.</summary>
+        [Fact]
+        public void PlotStartWithNothingRegisteredOnlyTellsSo()
+        {
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                while (2 < dlg.m_c1FlexGrid_MonStatus.Rows.Count)
+                {
+                    Ui.ClickCell(dlg.m_c1FlexGrid_MonStatus, 2, 0, MouseButtons.Right);
+                    Ui.Click(dlg, "m_ContextMenuItem_Delete");
+                }
+                List<string> texts = Ui.OnModal(Ui.Press(DialogResult.OK));
+                Ui.Click(dlg, "m_button_ProtStatus");
+                Assert.Equal(JobTests.Texts.GetString(GXW3StringID.USTR_ErrNoMonRegist), texts.Single());
+                Assert.False(Ui.Get<TempTurningHandller>(dlg, "m_handller").GetProtStatus());
+                Assert.Empty(Trace(dlg));
+            }
+        }
+
+        /// <summary>
+        /// A typed value is written in the row's units and decimals; text that is no number, a number
+        /// out of the word's range and a read-only row are refused with the message and not written.
+        /// </summary>
+        [Fact]
+        public void EditedValuesAreWrittenOnlyWhenValidForTheRow()
+        {
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                Ui.Register(dlg, 1, "Target value");
+                Ui.Memory("U3\\G1001", 1500);
+                int row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH1Target value");
+                Ui.EditCell(dlg.m_c1FlexGrid_MonStatus, row, 2, "151.5℃");
+                Assert.Equal(1515, Ui.Memory("U3\\G1001"));
+
+                string refused = JobTests.Texts.GetString((GXW3StringID)3000003);
+                foreach (string text in new[] { "abc", "4000" })
+                {
+                    List<string> texts = Ui.OnModal(Ui.Press(DialogResult.OK));
+                    Ui.EditCell(dlg.m_c1FlexGrid_MonStatus, row, 2, text);
+                    Assert.Equal(refused, texts.Single());
+                    Assert.Equal(1515, Ui.Memory("U3\\G1001"));
+                }
+                List<string> readOnly = Ui.OnModal(Ui.Press(DialogResult.OK));
+                Ui.EditCell(dlg.m_c1FlexGrid_MonStatus, 2, 2, "1");
+                Assert.Equal(refused, readOnly.Single());
+                Assert.Equal(1234, Ui.Memory("U3\\G1000"));
+            }
+        }
+
+        /// <summary>
+        /// The monitor screen setting dialog refuses text that is no number, a lower bound not below
+        /// its upper bound and an interval out of range, each with its message, and stays open.
+        /// </summary>
+        [Fact]
+        public void MonitorSettingRefusesBadInputAndStaysOpen()
+        {
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                List<string> texts = new List<string>();
+                Ui.OnModal(form =>
+                {
+                    foreach (string[] input in new[]
+                    {
+                        new[] { "m_textBox_MinLeft", "x" }, new[] { "m_textBox_MinLeft", "100" },
+                        new[] { "m_textBox_XAxisInterval", "0" }, new[] { "m_textBox_ProtInterval", "5000" }
+                    })
+                    {
+                        MonSettingDlg settings = (MonSettingDlg)form;
+                        settings.SetChartVal(5, 0, 100, -100, 300, "", "", 5);
+                        Ui.Get<TextBox>(form, input[0]).Text = input[1];
+                        List<string> shown = Ui.OnModal(Ui.Press(DialogResult.OK));
+                        Ui.Click(form, "m_button_OK");
+                        texts.AddRange(shown);
+                        Assert.True(form.Visible);
+                        Assert.True(settings.m_Errflg);
+                    }
+                    Ui.Press(DialogResult.Cancel)(form);
+                });
+                Ui.Click(dlg, "MenuItem_MonDlgSetting");
+                Assert.Equal(new[] { (GXW3StringID)2020007, (GXW3StringID)2020010,
+                    (GXW3StringID)2020008, (GXW3StringID)2020009 }.Select(JobTests.Texts.GetString), texts);
+                Assert.Equal(100, Ui.Get<Chart>(dlg, "m_chart_BufferMemory").ChartAreas[0].AxisY.Maximum);
+            }
+        }
+    }
+}
