@@ -53,7 +53,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 Ui.Memory("U3\\G1000", 1300);
                 Ui.Memory("U3\\G1", 0x0201);
                 Ui.Pump(() => "130.0℃".Equals(dlg.m_c1FlexGrid_MonStatus[2, 2]) && "0x0201" == Ui.Get<Label>(dlg, "m_label_AlarmCode").Text);
-                Ui.Memory("U3\\G1", 0);
             }
         }
 
@@ -241,7 +240,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 Ui.EditCell(grid, row, 1, "1: MAN");
                 Assert.Equal(1, Ui.Memory("U3\\G1056"));
                 Ui.Pump(() => "1: MAN".Equals(grid[row, 1]));
-                Ui.Memory("U3\\G1056", 0);
             }
         }
 
@@ -285,7 +283,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     Ui.Click(form, "m_button_Close");
                 });
                 Ui.Click(dlg, "m_button_ErrDetailDisp");
-                Ui.Memory("U3\\G0", 0);
                 Assert.Equal("Setting out of range.", cause);
             }
         }

@@ -48,7 +48,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(path));
                 Ui.Click(dlg, "MenuItem_Open");
                 Assert.Equal(plotted, Trace(dlg));
-                Ui.Memory("U3\\G4", 0);
             }
         }
 

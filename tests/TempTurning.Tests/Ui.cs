@@ -38,7 +38,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         {
             // a modal form a former test waited for and that never came
             s_modalTimer?.Dispose();
-            Memory("U3\\G1000", 1234);
+            // the simulated unit back to the values of the tests' unit file
+            foreach (string[] line in File.ReadAllLines(Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT"))
+                .Select(line => line.Split('=')).Where(line => 2 == line.Length && !line[0].StartsWith("Unit") && "UXY".Contains(line[0][0])))
+            {
+                Memory(line[0], Convert.ToInt32(line[1], line[1].StartsWith("0x") ? 16 : 10));
+            }
             TempTurningDlg dlg = new TempTurningDlg();
             Assert.True(dlg.Initialize());
             dlg.Show();
