@@ -197,11 +197,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                             {
                                                 return ret;
                                             }
-                                            // This mode divides twice, first by the parameter's
-                                            // own Data_MinInc and then by the channel's minInc.
-                                            // With both set to 1, a raw value of 1234 becomes 123
-                                            // and then 12.
-                                            YValue2[chIdx] = (Int16)(YValue2[chIdx] / Math.Pow(10, (int)GridData.ParamData.Data_MinInc));
                                             YValue2[chIdx] = (Int16)(YValue2[chIdx] / Math.Pow(10, (int)m_minInc_CHList[chIdx]));
                                             double min2 = YValue2[chIdx] + YValue;
                                             // A symmetric band: with a target of 100 and YValue 5,

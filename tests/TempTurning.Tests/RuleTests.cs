@@ -135,5 +135,21 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 Assert.Equal(100, Ui.Get<Chart>(dlg, "m_chart_BufferMemory").ChartAreas[0].AxisY.Maximum);
             }
         }
+
+        /// <summary>
+        /// An alarm set value plots by its alarm mode: mode 1 as the value, mode 5 as a band of two
+        /// lines around the channel's target value.
+        /// </summary>
+        [Fact]
+        public void AlarmSetValuesPlotByTheirAlarmMode()
+        {
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                Ui.Register(dlg, 1, "Alarm set value No.1", "Alarm set value No.2");
+                JobTests.PlotOnce(dlg);
+                Assert.Equal(new[] { "CH1Alarm set value No.1|200", "CH1Alarm set value No.20|160", "CH1Alarm set value No.21|140" },
+                    Trace(dlg).Where(series => series.Contains("Alarm")).Select(series => string.Join("|", series.Split('|').Take(2))));
+            }
+        }
     }
 }

@@ -128,11 +128,20 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             Invoke(control, "OnMouseDown", new MouseEventArgs(button, 1, x, y, 0));
         }
 
-        /// <summary>Clicks a grid cell (the stand-in's cell layout: column widths, one row height).</summary>
+        /// <summary>
+        /// Scrolls a grid row into view and clicks the cell (the stand-in's cell layout: column widths,
+        /// one row height, one fixed row, the rows below it scrolled by the scroll bar).
+        /// </summary>
         public static void ClickCell(C1FlexGrid grid, int row, int col, MouseButtons button = MouseButtons.Left)
         {
+            VScrollBar bar = grid.Controls.OfType<VScrollBar>().Single();
+            if (bar.Visible)
+            {
+                bar.Value = Math.Max(0, Math.Min(row - 1, bar.Maximum - bar.LargeChange + 1));
+            }
+            int top = bar.Visible ? bar.Value : 0;
             int x = 2 + Enumerable.Range(0, col).Sum(c => grid.Cols[c].Width);
-            MouseDown(grid, x, row * grid.Rows.DefaultSize + grid.Rows.DefaultSize / 2, button);
+            MouseDown(grid, x, (row - top) * grid.Rows.DefaultSize + grid.Rows.DefaultSize / 2, button);
             Invoke(grid, "OnMouseUp", new MouseEventArgs(button, 1, x, 0, 0));
         }
 
