@@ -151,5 +151,119 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     Trace(dlg).Where(series => series.Contains("Alarm")).Select(series => string.Join("|", series.Split('|').Take(2))));
             }
         }
+
+        /// <summary>
+        /// Each control mode fills the monitor grid, the registration lists and the control-order grid
+        /// with its own parameters: standard, heating/cooling, mixed, position outputs, and the
+        /// feed-forward ones in the extended modes.
+        /// </summary>
+        [Fact]
+        public void EachControlModeFillsTheGridsWithItsParameters()
+        {
+            string[][] expected =
+            {
+                new[] { "CH4Manipulated value", "Transistor output flag" },
+                new[] { "CH4Manipulated value (cooling)", "Transistor cooling output flag" },
+                new[] { "CH4Manipulated value (cooling)", "Transistor cooling output flag" },
+                new[] { "CH3Manipulated value", "Transistor heating output flag" },
+                new[] { "CH3Manipulated value", "Transistor heating output flag" },
+                new[] { "CH4Manipulated value", "Transistor close output flag" },
+                new[] { "CH4Manipulated value", "Transistor close output flag" }
+            };
+            for (int mode = 0; mode < expected.Length; mode++)
+            {
+                using (TempTurningDlg dlg = Ui.Start("U3\\G2=" + mode))
+                {
+                    List<string> registrable = null;
+                    Ui.OnModal(form =>
+                    {
+                        registrable = Ui.Names(Ui.Get<C1.Win.C1FlexGrid.C1FlexGrid>(form, "m_c1FlexGrid_LeftTree_CH1"));
+                        Ui.Press(DialogResult.Cancel)(form);
+                    });
+                    Ui.Click(dlg, "MenuItem_MonRegist");
+                    bool extended = 0 == mode % 2 && 0 != mode;
+                    Assert.Contains(expected[mode][0], Ui.Names(dlg.m_c1FlexGrid_MonStatus));
+                    Assert.Contains(expected[mode][1], registrable);
+                    Assert.Equal(extended, registrable.Contains("Feed forward (FF)"));
+                    Assert.Equal(extended, Ui.Names(dlg.m_c1FlexGrid_ControlOrder).Contains("FF tuning command"));
+                }
+            }
+        }
+
+        /// <summary>A unit whose code is not supported is not selected: Initialize fails.</summary>
+        [Fact]
+        public void UnsupportedUnitFailsInitialize()
+        {
+            Assert.Null(OtherUnit.Start("UnsupportedUnit.txt"));
+        }
+
+        /// <summary>A unit in Q mode is read at the Q layout's addresses, by variable name.</summary>
+        [Fact]
+        public void QModeUnitIsReadAtItsOwnAddresses()
+        {
+            Assert.Equal("77.7℃", OtherUnit.Start("QModeUnit.txt"));
+        }
+
+        /// <summary>A flag kept as one bit a channel in a shared word reads and writes only its channel's bit.</summary>
+        [Fact]
+        public void SplitBitFlagUsesItsChannelsBit()
+        {
+            using (TempTurningDlg dlg = Ui.Start("U3\\G6=3"))
+            {
+                Ui.Register(dlg, 2, "Manual mode");
+                int row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH2Manual mode");
+                Ui.Pump(() => "1: MAN".Equals(dlg.m_c1FlexGrid_MonStatus[row, 2]));
+                Ui.EditCell(dlg.m_c1FlexGrid_MonStatus, row, 2, "0: AUTO");
+                Assert.Equal(1, Ui.Memory("U3\\G6"));
+            }
+        }
+
+        /// <summary>Cancel in the registration dialog keeps the registered list.</summary>
+        [Fact]
+        public void RegistrationCancelKeepsTheList()
+        {
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                List<string> before = Ui.Names(dlg.m_c1FlexGrid_MonStatus);
+                Ui.OnModal(form =>
+                {
+                    TreeView tree = Ui.Get<TreeView>(form, "m_Param_treeView");
+                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
+                    C1.Win.C1FlexGrid.C1FlexGrid left = Ui.Get<C1.Win.C1FlexGrid.C1FlexGrid>(form, "m_c1FlexGrid_LeftTree_CH1");
+                    Ui.ClickCell(left, Ui.Names(left).IndexOf("Target value"), 1);
+                    Ui.Click(form, "m_button_Add_CH1");
+                    Ui.Press(DialogResult.Cancel)(form);
+                });
+                Ui.Click(dlg, "MenuItem_MonRegist");
+                Ui.Wait(1000);
+                Assert.Equal(before, Ui.Names(dlg.m_c1FlexGrid_MonStatus));
+            }
+        }
+
+        /// <summary>Error clear answered No drives no reset command.</summary>
+        [Fact]
+        public void ErrorClearDeclinedDrivesNoResetCommand()
+        {
+            using (TempTurningDlg dlg = Ui.Start("X32=1"))
+            {
+                bool driven = false;
+                bool done = false;
+                System.Threading.Thread unit = new System.Threading.Thread(() =>
+                {
+                    while (!done)
+                    {
+                        driven |= 1 == Ui.Memory("Y32");
+                    }
+                });
+                unit.Start();
+                Ui.OnModal(Ui.Press(DialogResult.No));
+                Ui.Click(dlg, "m_button_ErrorClear");
+                Ui.Wait(300);
+                done = true;
+                unit.Join();
+                Assert.False(driven);
+                Assert.Equal(1, Ui.Memory("X32"));
+            }
+        }
     }
 }

@@ -32,15 +32,16 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         #region Dialog
         /// <summary>
         /// The host's part: creates and initializes the dialog, shows it (Load starts monitoring) and
-        /// waits for the first monitor tick.
+        /// waits for the first monitor tick. The unit starts from the test unit file's values, then
+        /// the given "device=value" ones.
         /// </summary>
-        public static TempTurningDlg Start()
+        public static TempTurningDlg Start(params string[] memory)
         {
             // a modal form a former test waited for and that never came
             s_modalTimer?.Dispose();
             // the simulated unit back to the values of the tests' unit file
             foreach (string[] line in File.ReadAllLines(Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT"))
-                .Select(line => line.Split('=')).Where(line => 2 == line.Length && !line[0].StartsWith("Unit") && "UXY".Contains(line[0][0])))
+                .Concat(memory).Select(line => line.Split('=')).Where(line => 2 == line.Length && !line[0].StartsWith("Unit") && "UXY".Contains(line[0][0])))
             {
                 Memory(line[0], Convert.ToInt32(line[1], line[1].StartsWith("0x") ? 16 : 10));
             }
