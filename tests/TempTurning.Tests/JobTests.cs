@@ -224,6 +224,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 Ui.OnModal(Ui.Press(DialogResult.OK));
                 Ui.Click(dlg, "m_ContextMenuItem_ColorChange");
                 Assert.NotEqual(Color.Blue.ToArgb(), first.ParamData.monitorColor.ToArgb());
+                Ui.Pump(() => first.ParamData.monitorColor.ToArgb() == grid.GetCellRange(2, 1).StyleNew.ForeColor.ToArgb());
                 Ui.Click(dlg, "m_ContextMenuItem_Delete");
                 Ui.Pump(() => !Ui.Names(grid).Contains("CH1Temperature process value"));
             }
