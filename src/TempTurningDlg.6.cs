@@ -319,8 +319,13 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                             break;
                                         case TempTurningHandller.TEMPTURNING_DEVICE_TYPE.TEMPTURNING_DEVICE_U: //U
                                             // U-device parameters advance by 200 per channel key.
-                                            // For example, a base of 100 with key 2 gives 500.
+                                            // For example, a base of 100 with key 2 gives 500. The
+                                            // split-bit word type keeps the shared base address.
                                             gridRowData.ParamData.dAddress = (kvp.Value.dAddress + (kvp.Key * 200));
+                                            if (kvp.Value.data_Type == ENUM_PARAM_DATATYPE.DATATYPE_WORD_SEPALATE_BIT)
+                                            {
+                                                gridRowData.ParamData.dAddress = kvp.Value.dAddress;
+                                            }
                                             break;
                                     }
                                 }

@@ -27,27 +27,38 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 .ToList();
         }
 
-        /// <summary>A saved trace, I/O signals included, opens again as the same series and values.</summary>
+        /// <summary>
+        /// A saved trace, I/O signals included, opens again as the same series and values, and its
+        /// parameters are monitored again, when monitoring restarts, at their own addresses (here a
+        /// channel's bit of a shared word).
+        /// </summary>
         [Fact]
         public void CsvSaveThenOpenGivesBackTheTrace()
         {
             string path = Path.Combine(Path.GetTempPath(), "TempTurningRoundTrip.csv");
             File.Delete(path);
-            using (TempTurningDlg dlg = Ui.Start())
+            using (TempTurningDlg dlg = Ui.Start("U3\\G4=2"))
             {
-                Ui.Memory("U3\\G4", 1);
-                Ui.Register(dlg, 1, "Transistor output flag");
-                int row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH1Transistor output flag");
+                Ui.Register(dlg, 2, "Transistor output flag");
+                int row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH2Transistor output flag");
                 Ui.Pump(() => "1: ON".Equals(dlg.m_c1FlexGrid_MonStatus[row, 2]));
                 JobTests.PlotOnce(dlg);
                 List<string> plotted = Trace(dlg);
-                Assert.Contains("CH1Transistor output flag|1|True|-16776961", plotted);
+                Assert.Contains("CH2Transistor output flag|1|True|-16776961", plotted);
 
                 Ui.OnModal(Ui.ChooseFile(path));
                 Ui.Click(dlg, "MenuItem_Save");
                 Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(path));
                 Ui.Click(dlg, "MenuItem_Open");
                 Assert.Equal(plotted, Trace(dlg));
+
+                // a deleted row restarts monitoring with the opened parameters
+                Ui.ClickCell(dlg.m_c1FlexGrid_MonStatus, 2, 0, MouseButtons.Right);
+                Ui.Click(dlg, "m_ContextMenuItem_Delete");
+                row = Ui.Names(dlg.m_c1FlexGrid_MonStatus).IndexOf("CH2Transistor output flag");
+                dlg.m_c1FlexGrid_MonStatus[row, 2] = null;
+                Ui.Pump(() => null != dlg.m_c1FlexGrid_MonStatus[row, 2]);
+                Assert.Equal("1: ON", dlg.m_c1FlexGrid_MonStatus[row, 2]);
             }
         }
 
