@@ -18,7 +18,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.P
     {
         #region 定数
         /// <summary>Environment variable that names another profile folder.</summary>
-        public const string PROFILE_DIR_VARIABLE = "TEMPTURNING_PROFILE_DIR";
+        private const string PROFILE_DIR_VARIABLE = "TEMPTURNING_PROFILE_DIR";
 
         /// <summary>Default profile folder beside the assembly.</summary>
         private const string PROFILE_FOLDER = "Profiles";
