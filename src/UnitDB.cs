@@ -214,7 +214,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         {
             uint word = (uint)addr;
             int bit = (int)Math.Round((addr - word) * 16);
-            return string.Format("U{0:X}\\G{1:d}.{2:X}", startIO / 16, word, bit);
+            return string.Format("{0}.{1:X}", GetDeviceAddr(startIO, word), bit);
         }
 
         /// <summary>

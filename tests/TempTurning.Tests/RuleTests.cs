@@ -238,11 +238,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 List<string> before = Ui.Names(dlg.m_c1FlexGrid_MonStatus);
                 Ui.OnModal(form =>
                 {
-                    TreeView tree = Ui.Get<TreeView>(form, "m_Param_treeView");
-                    tree.SelectedNode = tree.Nodes[0].Nodes[1];
-                    C1.Win.C1FlexGrid.C1FlexGrid left = Ui.Get<C1.Win.C1FlexGrid.C1FlexGrid>(form, "m_c1FlexGrid_LeftTree_CH1");
-                    Ui.ClickCell(left, Ui.Names(left).IndexOf("Target value"), 1);
-                    Ui.Click(form, "m_button_Add_CH1");
+                    Ui.AddInRegistration(form, 1, "Target value");
                     Ui.Press(DialogResult.Cancel)(form);
                 });
                 Ui.Click(dlg, "MenuItem_MonRegist");

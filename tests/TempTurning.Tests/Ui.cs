@@ -97,22 +97,31 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// </summary>
         public static void Register(TempTurningDlg dlg, int panel, params string[] names)
         {
-            string suffix = (0 == panel) ? "Common" : "CH" + panel;
             OnModal(form =>
             {
-                TreeView tree = Get<TreeView>(form, "m_Param_treeView");
-                tree.SelectedNode = tree.Nodes[0].Nodes[panel];
-                C1FlexGrid left = Get<C1FlexGrid>(form, "m_c1FlexGrid_LeftTree_" + suffix);
-                foreach (string name in names)
-                {
-                    ClickCell(left, Names(left).IndexOf(name), 1);
-                }
-                Click(form, "m_button_Add_" + suffix);
+                AddInRegistration(form, panel, names);
                 Click(form, "m_button_OK");
             });
             Click(dlg, "MenuItem_MonRegist");
             string prefix = (0 == panel) ? "" : "CH" + panel;
             Pump(() => names.All(name => Names(dlg.m_c1FlexGrid_MonStatus).Contains(prefix + name)));
+        }
+
+        /// <summary>
+        /// In the open registration dialog: selects the panel (0: common, 1–4: CH1–CH4), checks the
+        /// parameters in its left grid and presses its add button.
+        /// </summary>
+        public static void AddInRegistration(Form form, int panel, params string[] names)
+        {
+            string suffix = (0 == panel) ? "Common" : "CH" + panel;
+            TreeView tree = Get<TreeView>(form, "m_Param_treeView");
+            tree.SelectedNode = tree.Nodes[0].Nodes[panel];
+            C1FlexGrid left = Get<C1FlexGrid>(form, "m_c1FlexGrid_LeftTree_" + suffix);
+            foreach (string name in names)
+            {
+                ClickCell(left, Names(left).IndexOf(name), 1);
+            }
+            Click(form, "m_button_Add_" + suffix);
         }
 
         /// <summary>The rows of the grid's column 0 (parameter names).</summary>
