@@ -9,6 +9,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
 {
     /// <summary>
     /// The simulated unit: its settings and its device memory, one per process, shared by every proxy.
+    /// Of the unit's behaviour it plays only the error reset.
     /// Read from SimulatedUnit.txt beside this assembly, or from the file named by TEMPTURNING_SIMULATED_UNIT.
     /// </summary>
     internal static class SimulatedUnit
@@ -172,6 +173,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
                 {
                     int mask = 1 << bit;
                     m_memory[key] = (ushort)(value != 0 ? Get(key) | mask : Get(key) & ~mask);
+                }
+                // the unit's error reset: Y(start I/O + 2) ON turns its error flag X(start I/O + 2) OFF and its error code (buffer memory 0) to 0
+                if (value != 0 && key == Key('Y', 0, StartIO + 2u))
+                {
+                    m_memory[Key('X', 0, StartIO + 2u)] = 0;
+                    m_memory[Key('U', StartIO / 16u, 0)] = 0;
                 }
             }
             return true;

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using C1.Win.C1FlexGrid;
@@ -244,28 +243,21 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J15: error clear asks, drives the reset command, waits for the error flag and reports.</summary>
+        /// <summary>J15: error clear asks, drives the reset command, the unit drops its error, and it reports.</summary>
         [Fact]
         public void J15_ErrorClearResetsTheUnitError()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
                 Ui.Memory("X32", 1);
-                // the unit drops its error flag when it sees the reset command
-                Thread unit = new Thread(() =>
-                {
-                    while (0 == Ui.Memory("Y32"))
-                    {
-                        Thread.Sleep(20);
-                    }
-                    Ui.Memory("X32", 0);
-                });
-                unit.Start();
+                Ui.Memory("U3\\G0", 0x1000);
+                Ui.Pump(() => "0x1000" == Ui.Get<Label>(dlg, "m_label_ErrorCode").Text);
                 var texts = Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.OK));
                 Ui.Click(dlg, "m_button_ErrorClear");
-                Assert.True(unit.Join(1000));
                 Assert.Equal(Texts.GetString(GXW3StringID.IDMSG_TEMPTURNING_CLEARERROR_SUCCESS), texts[1]);
+                Assert.Equal(0, Ui.Memory("X32"));
                 Assert.Equal(0, Ui.Memory("Y32"));
+                Ui.Pump(() => Texts.GetString(GXW3StringID.IDCAP_COMMON_UNSPECIFIC) == Ui.Get<Label>(dlg, "m_label_ErrorCode").Text);
             }
         }
 
