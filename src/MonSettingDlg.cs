@@ -12,20 +12,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
     /// </summary>
     public partial class MonSettingDlg : Form
     {
-        #region 定数
-        /// <summary>
-        /// 横軸の目盛り間隔の範囲[秒]
-        /// </summary>
-        private const double XAXIS_INTERVAL_MIN = 1;
-        private const double XAXIS_INTERVAL_MAX = 60;
-
-        /// <summary>
-        /// プロット間隔の範囲[秒]
-        /// </summary>
-        private const double PROT_INTERVAL_MIN = 1;
-        private const double PROT_INTERVAL_MAX = 3600;
-        #endregion
-
         #region メンバ
         /// <summary>
         /// 入力エラー（OKで閉じたときはfalse）
@@ -147,14 +133,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 return false;
             }
             errorId = StringID.IDS_MONDLGSETTING_INPUT_ERR_TIME_AXIS;
-            if (!ParseValue(m_textBox_XAxisInterval, out m_XAxis_Interval) ||
-                (XAXIS_INTERVAL_MIN > m_XAxis_Interval) || (XAXIS_INTERVAL_MAX < m_XAxis_Interval))
+            // 目盛り間隔は正の値であること
+            if (!ParseValue(m_textBox_XAxisInterval, out m_XAxis_Interval) || !(0 < m_XAxis_Interval))
             {
                 return false;
             }
             errorId = StringID.IDS_MONDLGSETTING_INPUT_ERR_LOGGING;
-            if (!ParseValue(m_textBox_ProtInterval, out m_ProtInterval) ||
-                (PROT_INTERVAL_MIN > m_ProtInterval) || (PROT_INTERVAL_MAX < m_ProtInterval))
+            // プロット間隔は1ms以上のタイマ間隔になること
+            if (!ParseValue(m_textBox_ProtInterval, out m_ProtInterval) || (1 > (int)(m_ProtInterval * 1000)))
             {
                 return false;
             }

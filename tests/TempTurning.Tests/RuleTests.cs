@@ -113,37 +113,50 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
         /// <summary>
         /// The monitor screen setting dialog refuses text that is no number, a lower bound not below
-        /// its upper bound and an interval out of range, each with its message, and stays open.
+        /// its upper bound and an interval that gives no positive timer interval, each with its
+        /// message, and stays open; Cancel then leaves the chart as it was. A logging interval of
+        /// 0.5 s is taken.
         /// </summary>
         [Fact]
         public void MonitorSettingRefusesBadInputAndStaysOpen()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
+                ChartArea area = Ui.Get<Chart>(dlg, "m_chart_BufferMemory").ChartAreas[0];
+                double maximum = area.AxisY.Maximum;
                 List<string> texts = new List<string>();
                 Ui.OnModal(form =>
                 {
+                    Ui.Get<TextBox>(form, "m_textBox_MaxLeft").Text = "50";
                     foreach (string[] input in new[]
                     {
                         new[] { "m_textBox_MinLeft", "x" }, new[] { "m_textBox_MinLeft", "100" },
-                        new[] { "m_textBox_XAxisInterval", "0" }, new[] { "m_textBox_ProtInterval", "5000" }
+                        new[] { "m_textBox_XAxisInterval", "0" }, new[] { "m_textBox_ProtInterval", "0" }
                     })
                     {
-                        MonSettingDlg settings = (MonSettingDlg)form;
-                        settings.SetChartVal(5, 0, 100, -100, 300, "", "", 5);
-                        Ui.Get<TextBox>(form, input[0]).Text = input[1];
+                        TextBox box = Ui.Get<TextBox>(form, input[0]);
+                        string before = box.Text;
+                        box.Text = input[1];
                         List<string> shown = Ui.OnModal(Ui.Press(DialogResult.OK));
                         Ui.Click(form, "m_button_OK");
                         texts.AddRange(shown);
                         Assert.True(form.Visible);
-                        Assert.True(settings.m_Errflg);
+                        box.Text = before;
                     }
                     Ui.Press(DialogResult.Cancel)(form);
                 });
                 Ui.Click(dlg, "MenuItem_MonDlgSetting");
                 Assert.Equal(new[] { (GXW3StringID)2020007, (GXW3StringID)2020010,
                     (GXW3StringID)2020008, (GXW3StringID)2020009 }.Select(JobTests.Texts.GetString), texts);
-                Assert.Equal(100, Ui.Get<Chart>(dlg, "m_chart_BufferMemory").ChartAreas[0].AxisY.Maximum);
+                Assert.Equal(maximum, area.AxisY.Maximum);
+
+                Ui.OnModal(form =>
+                {
+                    Ui.Get<TextBox>(form, "m_textBox_ProtInterval").Text = "0.5";
+                    Ui.Click(form, "m_button_OK");
+                });
+                Ui.Click(dlg, "MenuItem_MonDlgSetting");
+                Assert.Equal(500, Ui.Get<System.Windows.Forms.Timer>(dlg, "m_timer_Prot").Interval);
             }
         }
 
