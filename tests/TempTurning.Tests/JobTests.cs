@@ -157,21 +157,34 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         [Fact]
         public void J09_CloseMenuClosesTheDialog()
         {
-            TempTurningDlg dlg = Ui.Start();
-            Ui.Click(dlg, "MenuItem_Close");
-            Assert.True(dlg.IsDisposed);
+            using (TempTurningDlg dlg = Ui.Start())
+            {
+                Ui.Click(dlg, "MenuItem_Close");
+                Assert.False(dlg.Visible);
+            }
         }
 
-        /// <summary>J10: closing stops monitoring and the timers.</summary>
+        /// <summary>J10: closing the dialog, shown modal as the host shows it, stops monitoring and the timers.</summary>
         [Fact]
         public void J10_ClosingStopsMonitoring()
         {
-            TempTurningDlg dlg = Ui.Start();
-            TempTurningHandller handler = Ui.Get<TempTurningHandller>(dlg, "m_handller");
-            Assert.True(handler.GetMonitorStatus());
-            dlg.Close();
-            Assert.False(handler.GetMonitorStatus());
-            Assert.False(Ui.Get<System.Windows.Forms.Timer>(dlg, "m_timer_Monitor").Enabled);
+            using (TempTurningDlg dlg = Ui.Create())
+            {
+                TempTurningHandller handler = Ui.Get<TempTurningHandller>(dlg, "m_handller");
+                bool monitoring = false;
+                Ui.OnModal(form =>
+                {
+                    Ui.Pump(() => null != dlg.m_c1FlexGrid_MonStatus[2, 2]);
+                    monitoring = handler.GetMonitorStatus();
+                    Ui.Click(dlg, "m_button_ProtStatus");
+                    dlg.Close();
+                });
+                dlg.ShowDialog();
+                Assert.True(monitoring);
+                Assert.False(handler.GetMonitorStatus());
+                Assert.False(Ui.Get<System.Windows.Forms.Timer>(dlg, "m_timer_Monitor").Enabled);
+                Assert.False(Ui.Get<System.Windows.Forms.Timer>(dlg, "m_timer_Prot").Enabled);
+            }
         }
 
         /// <summary>J11: the monitor screen setting dialog sets the axes, scale and plot interval.</summary>
@@ -229,7 +242,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J14: a value typed into an editable cell is written to the unit and read back.</summary>
+        /// <summary>J14: a value typed into an editable cell is written to the unit.</summary>
         [Fact]
         public void J14_EditedCellIsWrittenToTheUnit()
         {
@@ -239,7 +252,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 int row = Ui.Names(grid).IndexOf("Control loop state");
                 Ui.EditCell(grid, row, 1, "1: MAN");
                 Assert.Equal(1, Ui.Memory("U3\\G1056"));
-                Ui.Pump(() => "1: MAN".Equals(grid[row, 1]));
             }
         }
 

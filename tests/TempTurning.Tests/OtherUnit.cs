@@ -12,17 +12,17 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
     public class OtherUnit : MarshalByRefObject
     {
         /// <summary>
-        /// Starts the dialog on the unit of the file; returns the first monitor grid value, or null
-        /// when Initialize fails.
+        /// Starts the dialog on the unit of the file; gives Initialize's result and returns the first
+        /// monitor grid value (null when there is none).
         /// </summary>
-        public static string Start(string unitFile)
+        public static string Start(string unitFile, out bool initialized)
         {
             string unit = Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT");
             Environment.SetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT", Path.Combine(Ui.DataDir, unitFile));
             AppDomain domain = AppDomain.CreateDomain(unitFile, null, AppDomain.CurrentDomain.SetupInformation);
             try
             {
-                return ((OtherUnit)domain.CreateInstanceAndUnwrap(typeof(OtherUnit).Assembly.FullName, typeof(OtherUnit).FullName)).Start();
+                return ((OtherUnit)domain.CreateInstanceAndUnwrap(typeof(OtherUnit).Assembly.FullName, typeof(OtherUnit).FullName)).Start(out initialized);
             }
             finally
             {
@@ -32,11 +32,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         }
 
         /// <summary>The host's start in this domain.</summary>
-        private string Start()
+        private string Start(out bool initialized)
         {
             using (TempTurningDlg dlg = new TempTurningDlg())
             {
-                if (!dlg.Initialize())
+                initialized = dlg.Initialize();
+                if (!initialized)
                 {
                     return null;
                 }

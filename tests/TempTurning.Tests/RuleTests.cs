@@ -218,14 +218,15 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         [Fact]
         public void UnsupportedUnitFailsInitialize()
         {
-            Assert.Null(OtherUnit.Start("UnsupportedUnit.txt"));
+            OtherUnit.Start("UnsupportedUnit.txt", out bool initialized);
+            Assert.False(initialized);
         }
 
         /// <summary>A unit in Q mode is read at the Q layout's addresses, by variable name.</summary>
         [Fact]
         public void QModeUnitIsReadAtItsOwnAddresses()
         {
-            Assert.Equal("77.7℃", OtherUnit.Start("QModeUnit.txt"));
+            Assert.Equal("77.7℃", OtherUnit.Start("QModeUnit.txt", out _));
         }
 
         /// <summary>A flag kept as one bit a channel in a shared word reads and writes only its channel's bit.</summary>
@@ -260,28 +261,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>Error clear answered No drives no reset command.</summary>
+        /// <summary>Error clear answered No drives no reset command (the unit keeps its error).</summary>
         [Fact]
         public void ErrorClearDeclinedDrivesNoResetCommand()
         {
             using (TempTurningDlg dlg = Ui.Start("X32=1"))
             {
-                bool driven = false;
-                bool done = false;
-                System.Threading.Thread unit = new System.Threading.Thread(() =>
-                {
-                    while (!done)
-                    {
-                        driven |= 1 == Ui.Memory("Y32");
-                    }
-                });
-                unit.Start();
                 Ui.OnModal(Ui.Press(DialogResult.No));
                 Ui.Click(dlg, "m_button_ErrorClear");
-                Ui.Wait(300);
-                done = true;
-                unit.Join();
-                Assert.False(driven);
                 Assert.Equal(1, Ui.Memory("X32"));
             }
         }

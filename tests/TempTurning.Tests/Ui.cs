@@ -37,8 +37,16 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// </summary>
         public static TempTurningDlg Start(params string[] memory)
         {
-            // a modal form a former test waited for and that never came
-            s_modalTimer?.Dispose();
+            TempTurningDlg dlg = Create(memory);
+            dlg.Show();
+            Pump(() => null != dlg.m_c1FlexGrid_MonStatus[2, 2]);
+            return dlg;
+        }
+
+        /// <summary>Creates and initializes the dialog over the unit of the tests' unit file (see Start), not shown yet.</summary>
+        public static TempTurningDlg Create(params string[] memory)
+        {
+            WatchModalForms();
             // the simulated unit back to the values of the tests' unit file
             foreach (string[] line in File.ReadAllLines(Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT"))
                 .Concat(memory).Select(line => line.Split('=')).Where(line => 2 == line.Length && !line[0].StartsWith("Unit") && "UXY".Contains(line[0][0])))
@@ -47,8 +55,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
             TempTurningDlg dlg = new TempTurningDlg();
             Assert.True(dlg.Initialize());
-            dlg.Show();
-            Pump(() => null != dlg.m_c1FlexGrid_MonStatus[2, 2]);
             return dlg;
         }
 
@@ -77,7 +83,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
         }
 
-        /// <summary>Clicks a button or menu item of the dialog by its field name.</summary>
+        /// <summary>Clicks a button or menu item of the dialog by its field name; fails when a form was left unanswered.</summary>
         public static void Click(object owner, string name)
         {
             object item = Get<object>(owner, name);
@@ -89,6 +95,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 ((ToolStripItem)item).PerformClick();
             }
+            Assert.False(s_modalTimedOut, "a form was left unanswered");
         }
 
         /// <summary>
@@ -175,8 +182,44 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         #endregion
 
         #region Modal forms
-        /// <summary>The timer of the last OnModal.</summary>
-        private static System.Windows.Forms.Timer s_modalTimer;
+        /// <summary>How long a form other than the dialog may stay open, unanswered.</summary>
+        private const int MODAL_TIMEOUT_MS = 15000;
+
+        /// <summary>The timers of this test's modal forms.</summary>
+        private static readonly List<System.Windows.Forms.Timer> s_modalTimers = new List<System.Windows.Forms.Timer>();
+
+        /// <summary>Set when a form was not answered in time.</summary>
+        private static bool s_modalTimedOut;
+
+        /// <summary>
+        /// From the dialog's start on: closes a form other than the dialog that stays open past the
+        /// timeout (a modal form nobody answers), so that the next Click fails instead of hanging.
+        /// </summary>
+        private static void WatchModalForms()
+        {
+            s_modalTimers.ForEach(timer => timer.Dispose());
+            s_modalTimers.Clear();
+            s_modalTimedOut = false;
+            Dictionary<Form, DateTime> opened = new Dictionary<Form, DateTime>();
+            System.Windows.Forms.Timer watch = new System.Windows.Forms.Timer { Interval = 1000 };
+            s_modalTimers.Add(watch);
+            watch.Tick += (s, e) =>
+            {
+                foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => !(f is TempTurningDlg) && f.Visible).Reverse().ToList())
+                {
+                    if (!opened.ContainsKey(form))
+                    {
+                        opened[form] = DateTime.Now;
+                    }
+                    else if (DateTime.Now > opened[form].AddMilliseconds(MODAL_TIMEOUT_MS))
+                    {
+                        s_modalTimedOut = true;
+                        form.Close();
+                    }
+                }
+            };
+            watch.Start();
+        }
 
         /// <summary>
         /// Handles the next modal forms (message boxes, dialogs) as they open, in order, from a timer
@@ -187,7 +230,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             List<string> texts = new List<string>();
             HashSet<Form> seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             Queue<Action<Form>> queue = new Queue<Action<Form>>(actions);
-            System.Windows.Forms.Timer timer = s_modalTimer = new System.Windows.Forms.Timer { Interval = 100 };
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+            s_modalTimers.Add(timer);
             timer.Tick += (s, e) =>
             {
                 Form form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => !seen.Contains(f) && f.Visible);
