@@ -3,16 +3,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
 {
     #region ST_GD2COMUIINTELLITOOL_UNITCODETYPE
     /// <summary>
-    /// One supported unit code for the unit selection filter. A unit passes when
-    /// (its code &amp; mask) == (UnitCode &amp; mask), where mask is CodeMask, or all bits when CodeMask is 0.
+    /// One supported unit code for the unit selection filter: a unit passes when its code is UnitCode.
     /// </summary>
     public struct ST_GD2COMUIINTELLITOOL_UNITCODETYPE
     {
         /// <summary>Supported unit code.</summary>
         public uint UnitCode;
-
-        /// <summary>Bits of the code that must match (0: the whole code).</summary>
-        public uint CodeMask;
     }
     #endregion
 

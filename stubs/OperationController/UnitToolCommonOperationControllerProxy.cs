@@ -59,11 +59,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.U
         public int DoModal()
         {
             uint code = SimulatedUnit.ProperCode;
-            bool pass = m_filter != null && m_filter.Any(f =>
-            {
-                uint mask = f.CodeMask == 0 ? uint.MaxValue : f.CodeMask;
-                return (code & mask) == (f.UnitCode & mask);
-            });
+            bool pass = m_filter != null && m_filter.Any(f => f.UnitCode == code);
             return pass ? 1 : 2;
         }
 
