@@ -210,7 +210,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
             #region ブロックデーターメモリ
             //ブロックデータメモリチャートの初期化
-            InitChart(m_chart_BufferMemory, ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR, false);
+            if (!InitChart(m_chart_BufferMemory, ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR, false))
+            {
+                return false;
+            }
 
             // The control order chart takes the StepLine path on the primary Y axis. Because it is
             // not the buffer memory chart, it skips the range parsing.
@@ -407,10 +410,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 }
                 else
                 {
-                    chart.ChartAreas[0].AxisY2.LabelStyle.Interval = (MaxValue) / 10;
-                    chart.ChartAreas[0].AxisY2.MajorTickMark.Interval = (MaxValue) / 10;
-                    chart.ChartAreas[0].AxisY2.MajorGrid.Interval = (MaxValue) / 20;
-                    chart.ChartAreas[0].AxisY2.MinorTickMark.Interval = (MaxValue) / 100;
+                    chart.ChartAreas[0].AxisY2.LabelStyle.Interval = (MaxValue - MinValue) / 10;
+                    chart.ChartAreas[0].AxisY2.MajorTickMark.Interval = (MaxValue - MinValue) / 10;
+                    chart.ChartAreas[0].AxisY2.MajorGrid.Interval = (MaxValue - MinValue) / 20;
+                    chart.ChartAreas[0].AxisY2.MinorTickMark.Interval = (MaxValue - MinValue) / 100;
                 }
 
 
@@ -487,21 +490,18 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         DummySeries2.XAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
                         DummySeries2.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.DateTime;
 
-                        // These two lines change DummySeries, not DummySeries2, so the monitor
-                        // series moves to the primary axis. The points below are also added to
-                        // Series[0].
-                        DummySeries.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
-                        DummySeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
+                        DummySeries2.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Primary;
+                        DummySeries2.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
 
                         chart.Series.Add(DummySeries2);
                         System.Windows.Forms.DataVisualization.Charting.DataPoint datapoint3 = new System.Windows.Forms.DataVisualization.Charting.DataPoint();
                         System.Windows.Forms.DataVisualization.Charting.DataPoint datapoint4 = new System.Windows.Forms.DataVisualization.Charting.DataPoint();
                         datapoint3.SetValueXY(m_ProtStart_DateTime, 0);
                         datapoint3.IsEmpty = true;
-                        chart.Series[0].Points.Add(datapoint3);
+                        chart.Series[1].Points.Add(datapoint3);
                         datapoint4.SetValueXY(m_ProtStart_DateTime + Prot_InterVal, 1);
                         datapoint4.IsEmpty = true;
-                        chart.Series[0].Points.Add(datapoint4);
+                        chart.Series[1].Points.Add(datapoint4);
                     }
                 }
             }

@@ -364,7 +364,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     if (!AppendInfoFlg)
                     {
                         // ステータス部分の項目設定
-                        m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, "CH" + (TargetValue.Key + 1).ToString() + TargetValue.Value.szParamName, 1);
+                        m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, (ENUM_COMMON_DATA_FLG.COMMON_DATA_FLG_COMMON == TargetValue.Value.commflg ? "" : "CH" + (TargetValue.Key + 1).ToString()) + TargetValue.Value.szParamName, 1);
                     }
                     // 項目ごとの情報登録
                     // ParamDataにリスト内容を登録していく

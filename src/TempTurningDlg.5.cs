@@ -589,6 +589,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 }
             }
 
+            stRegistDlg.Dispose();
+
             // Every timer was stopped before the dialog opened, but only the monitor timer is
             // restarted here, at 500 ms. The plot timer stays stopped. A DialogResult other than
             // OK or Cancel changes neither the list nor the row indices.

@@ -18,8 +18,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
             // The log is read as Shift_JIS because WriteCsvData writes it with the same encoding.
             // Both sides must change together, or Japanese labels and unit names will not
-            // round-trip.
-            StreamReader sr = new StreamReader(csvPath, Encoding.GetEncoding("Shift_JIS"));
+            // round-trip. The whole file is read at once, so it is closed before parsing starts.
+            StringReader sr = new StringReader(File.ReadAllText(csvPath, Encoding.GetEncoding("Shift_JIS")));
             //1行目 Log formatバーション
             if ((str = sr.ReadLine()) == null)
                 return;
@@ -73,9 +73,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             if ((str = sr.ReadLine()) == null)
                 return;
 
-            // traceInfoColumns gets one entry for each header column that matches a parameter
-            // definition. It is filled in header order, and the colour row, the visibility row and
-            // the sample rows all rely on that order.
+            // traceInfoColumns gets one entry for each header column; a column that matches no
+            // parameter definition gets one with no name and no series. It is filled in header
+            // order, and the colour row, the visibility row and the sample rows all rely on that
+            // order.
             List<ST_COLUMN_INFO> traceInfoColumns = new List<ST_COLUMN_INFO>();
             double maxDateTime = 0;
             //Data
@@ -413,6 +414,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         }
                     }
                 }
+                if (traceInfoColumns.Count < iDataNumber)
+                {
+                    traceInfoColumns.Add(new ST_COLUMN_INFO(iCH, null, 0, 0, bAppendInfo));
+                }
             }
 
             // The grid is refreshed before colours and visibility are read. The loop after the
@@ -429,7 +434,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 int TempColor = 0;
                 int.TryParse(setColor[iLoop], out TempColor);
-                // Colour field n belongs to the n-th matched column. ARGB values are signed ints,
+                // Colour field n belongs to the n-th column. ARGB values are signed ints,
                 // as written by Color.ToArgb, and a field that does not parse becomes 0.
                 traceInfoColumns[iLoop - 1].iColorArgb = TempColor;
             }
@@ -496,6 +501,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 var seriesCounterForIOSignal = 1;
                 for (int iLoop = 1; iLoop < dataColum.Length; iLoop++)
                 {
+                    if (null == traceInfoColumns[iLoop - 1].ParamName)
+                    {
+                        continue;
+                    }
                     var point = new DataPoint();
                     // The Y value is passed as the raw text field. Each column's point goes to the
                     // next series of its chart type, in header order.

@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
 using Mileria.GXW3.Resource.StringTable.Managed;
+using System.Text.RegularExpressions;
 using System.Threading;
 using C1.Win.C1FlexGrid;
 /// <summary>
@@ -65,24 +66,24 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             //Choice YES Button
             if (DialogResult.Yes == AnsDlg)
             {
-                //プロット取得中のため、終了ボタンを禁止します
-                m_button_ProtStatus.Enabled = false;
-                //ｸﾘｱﾎﾞﾀﾝ 禁止
-                m_button_TraceClear.Enabled = false;
-                //ｴﾗｰｸﾘｱﾎﾞﾀﾝ
-                m_button_ErrorClear.Enabled = false;
-                //ｴﾗｰ詳細表示
-                m_button_ErrDetailDisp.Enabled = false;
-                //Tool ﾌﾟﾛｯﾄ　開始　ﾒﾆｭｰ
-                MenuItem_ProtStart.Enabled = false;
-                //Tool ﾌﾟﾛｯﾄ　停止　ﾒﾆｭｰ
-                MenuItem_ProtStop.Enabled = false;
-                //Tool センサーコンプ　ﾒﾆｭｰ
-                MenuItem_Sensor.Enabled = false;
-
                 //ファイルダイアログを開く
                 if (DialogResult.OK == ShowOpenDlg(ref strFilePath))
                 {
+                    //プロット取得中のため、終了ボタンを禁止します
+                    m_button_ProtStatus.Enabled = false;
+                    //ｸﾘｱﾎﾞﾀﾝ 禁止
+                    m_button_TraceClear.Enabled = false;
+                    //ｴﾗｰｸﾘｱﾎﾞﾀﾝ
+                    m_button_ErrorClear.Enabled = false;
+                    //ｴﾗｰ詳細表示
+                    m_button_ErrDetailDisp.Enabled = false;
+                    //Tool ﾌﾟﾛｯﾄ　開始　ﾒﾆｭｰ
+                    MenuItem_ProtStart.Enabled = false;
+                    //Tool ﾌﾟﾛｯﾄ　停止　ﾒﾆｭｰ
+                    MenuItem_ProtStop.Enabled = false;
+                    //Tool センサーコンプ　ﾒﾆｭｰ
+                    MenuItem_Sensor.Enabled = false;
+
                     //データ取得中の場合、ステータスを更新する
                     if (m_handller.GetMonitorStatus())
                     {
@@ -333,6 +334,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 // millisecond.
                 m_timer_Prot.Interval = (int)(dlg.m_ProtInterval * 1000);
             }
+
+            dlg.Dispose();
         }
 
         /// <summary>MonRegist Click Menu</summary>
@@ -444,9 +447,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     m_stMonParamGridDataList[i].ParamData.iRowIndex = i + 2;// indexは0始まりで、"間接名称" "直次目標値"分ははまるため、+2する
                 }
 
-                int iCHExist = (m_c1FlexGrid_MonStatus[m_c1FlexGrid_MonStatus.Row, 0]).ToString().IndexOf("CH");
-                // The channel is the single character right after "CH" in the selected row's text.
-                // For example "CH3Temp" gives 3, and a name without "CH" gives 0.
+                // The channel is the number right after a leading "CH" in the selected row's text.
+                // For example "CH3Temp" gives 3, and a name that does not start so gives 0.
+                Match chMatch = Regex.Match((m_c1FlexGrid_MonStatus[m_c1FlexGrid_MonStatus.Row, 0]).ToString(), "^CH([0-9]+)");
+                int iCHExist = chMatch.Success ? 0 : -1;
                 int iCH;
                 //CHがついていないものの場合
                 if (-1 == iCHExist)
@@ -457,7 +461,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 else
                 {
                     //削除行のリストの文字から、CH項目を取得し文字列を切り取る
-                    iCH = int.Parse(((m_c1FlexGrid_MonStatus[m_c1FlexGrid_MonStatus.Row, 0]).ToString()).Substring(iCHExist + 2, 1));
+                    iCH = int.Parse(chMatch.Groups[1].Value);
                 }
 
                 //CHを含んでいないパラメータの場合、素直に文字列を比較し、表示パラメータ設定と対応がとれたら、行目指定する

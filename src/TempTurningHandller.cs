@@ -548,17 +548,16 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     return false;
                 }
                 // Channels are read 0 to 3, and the array must have at least 4 elements. A failed
-                // read on one channel is overwritten by the next channel's result and by Close, so
-                // only a Close failure is reported.
+                // read on any channel, or a failed Close, is reported.
                 for (int index = 0; index < 4; index++)
                 {
                     string szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.InputRange[index]);
                     uint uiTarget = 0;
-                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
+                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget) && result;
                     // The 16-bit word is reinterpreted as signed. For example, 0xFFFF becomes -1.
                     sInputRange[index] = (short)uiTarget;
                 }
-                result = Close(DEVICE_IO_TYPE.READ);
+                result = Close(DEVICE_IO_TYPE.READ) && result;
                 if (!result)
                 {
                     return false;
@@ -585,10 +584,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     string szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.TargetValSet[index]);
                     uint uiTarget = 0;
-                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
+                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget) && result;
                     sTargetVal[index] = (short)uiTarget;
                 }
-                result = Close(DEVICE_IO_TYPE.READ);
+                result = Close(DEVICE_IO_TYPE.READ) && result;
                 if (!result)
                 {
                     return false;
@@ -616,10 +615,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     string szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.TargetValMonitor[index]);
                     uint uiTarget = 0;
-                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
+                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget) && result;
                     sTargetVal[index] = (short)uiTarget;
                 }
-                result = Close(DEVICE_IO_TYPE.READ);
+                result = Close(DEVICE_IO_TYPE.READ) && result;
                 if (!result)
                 {
                     return false;
@@ -686,10 +685,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     string szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmDeadZone[index]);
                     uint uiTarget = 0;
-                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
+                    result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget) && result;
                     sAlarmDeadZone[index] = (short)uiTarget;
                 }
-                result = Close(DEVICE_IO_TYPE.READ);
+                result = Close(DEVICE_IO_TYPE.READ) && result;
                 if (!result)
                 {
                     return false;
@@ -711,19 +710,17 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 switch (AlarmNo)
                 {
-                    // This reads the same AlarmMode addresses as GetAlarmMode, not separate alarm
-                    // value addresses.
                     case 1:
-                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmMode1[(iCH - 1)]);
+                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmVal1[(iCH - 1)]);
                         break;
                     case 2:
-                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmMode2[(iCH - 1)]);
+                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmVal2[(iCH - 1)]);
                         break;
                     case 3:
-                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmMode3[(iCH - 1)]);
+                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmVal3[(iCH - 1)]);
                         break;
                     case 4:
-                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmMode4[(iCH - 1)]);
+                        szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.AlarmVal4[(iCH - 1)]);
                         break;
                 }
                 result = Open(DEVICE_IO_TYPE.READ);
@@ -753,13 +750,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     return false;
                 }
-                // An early return after the device is opened leaves it open and m_open set. The
-                // next Open goes ahead, and the next Close closes it.
                 string szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), m_unitDB.ErrorCode);
                 uint uiTarget = 0;
                 result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
                 if (!result)
                 {
+                    Close(DEVICE_IO_TYPE.READ);
                     return false;
                 }
                 sErrInfo = (short)uiTarget;
@@ -768,6 +764,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
                 if (!result)
                 {
+                    Close(DEVICE_IO_TYPE.READ);
                     return false;
                 }
                 sAlmInfo = (short)uiTarget;
@@ -1531,9 +1528,6 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 Thread.Sleep(SLEEP_MS);
 
-                // ReadPcOneDeviceData always returns true, so this return is never taken. A failed
-                // read leaves the flag at its previous value, and polling continues until the
-                // count runs out.
                 if (false == ReadPcOneDeviceData(OPERATION_TYPE.ERROR_FLAG, ref iErrorFlag))
                 {
                     return false;
@@ -1802,7 +1796,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             // If Open or Read fails, uiOnOff keeps the value the caller passed in, so onOff comes
             // back unchanged.
             onOff = (ON_OFF)uiOnOff;
-            return true;
+            return bRet;
         }
 
         /// <summary>

@@ -113,6 +113,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         public uint[] AlarmMode2 { get; private set; }
         public uint[] AlarmMode3 { get; private set; }
         public uint[] AlarmMode4 { get; private set; }
+        /// <summary>CH毎のアラーム設定値1～4</summary>
+        public uint[] AlarmVal1 { get; private set; }
+        public uint[] AlarmVal2 { get; private set; }
+        public uint[] AlarmVal3 { get; private set; }
+        public uint[] AlarmVal4 { get; private set; }
         /// <summary>CH毎のアラーム不感帯</summary>
         public uint[] AlarmDeadZone { get; private set; }
         /// <summary>CH毎の制御周期</summary>
@@ -137,6 +142,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             AlarmMode2 = GetChannelAddresses("ALARM_MODE2");
             AlarmMode3 = GetChannelAddresses("ALARM_MODE3");
             AlarmMode4 = GetChannelAddresses("ALARM_MODE4");
+            AlarmVal1 = GetChannelAddresses("ALARM_VAL1");
+            AlarmVal2 = GetChannelAddresses("ALARM_VAL2");
+            AlarmVal3 = GetChannelAddresses("ALARM_VAL3");
+            AlarmVal4 = GetChannelAddresses("ALARM_VAL4");
             AlarmDeadZone = GetChannelAddresses("ALARM_DEAD_ZONE");
             ControlCycle = GetChannelAddresses("CYCLE");
         }

@@ -137,14 +137,31 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             Assert.Equal("123.4", lines[data + 4].Split('\t')[1]);
         }
 
-        /// <summary>J8: File › Open reads a trace CSV back into the grid and the charts.</summary>
+        /// <summary>
+        /// J8: File › Open reads a trace CSV back into the grid and the charts, and leaves the file
+        /// closed; a cancelled file dialog leaves the dialog as it was, and a column that matches no
+        /// parameter is skipped.
+        /// </summary>
         [Fact]
         public void J08_OpenReadsATraceIntoGridAndCharts()
         {
+            string trace = Path.Combine(Ui.DataDir, "Trace.csv");
+            string unknownColumn = Path.Combine(Path.GetTempPath(), "TempTurningJ08.csv");
+            File.WriteAllText(unknownColumn, File.ReadAllText(trace).Replace("CH1Temperature process value", "CH1Manipulated value (cooling)"));
             using (TempTurningDlg dlg = Ui.Start())
             {
-                Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(Path.Combine(Ui.DataDir, "Trace.csv")));
+                Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.Press(DialogResult.Cancel));
                 Ui.Click(dlg, "MenuItem_Open");
+                Assert.True(Ui.Get<Button>(dlg, "m_button_ProtStatus").Enabled);
+
+                Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(unknownColumn));
+                Ui.Click(dlg, "MenuItem_Open");
+                Assert.Equal(new[] { "CH2Temperature process value" }, Ui.Names(dlg.m_c1FlexGrid_MonStatus).Skip(2));
+                Assert.Equal(Color.Red.ToArgb(), dlg.m_c1FlexGrid_MonStatus.GetCellRange(2, 1).StyleNew.ForeColor.ToArgb());
+
+                Ui.OnModal(Ui.Press(DialogResult.Yes), Ui.ChooseFile(trace));
+                Ui.Click(dlg, "MenuItem_Open");
+                new FileStream(trace, FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
                 Assert.Equal(new[] { "CH1Temperature process value", "CH2Temperature process value" }, Ui.Names(dlg.m_c1FlexGrid_MonStatus).Skip(2));
                 Series series = Ui.Get<Chart>(dlg, "m_chart_BufferMemory").Series.Single(item => "CH2Temperature process value" == item.Name);
                 Assert.Equal(new[] { 50.0, 60.0 }, series.Points.Select(point => point.YValues[0]));

@@ -162,7 +162,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
         /// <summary>
         /// An alarm set value plots by its alarm mode: mode 1 as the value, mode 5 as a band of two
-        /// lines around the channel's target value.
+        /// lines around the channel's target value. The handler reads the set value, not the mode.
         /// </summary>
         [Fact]
         public void AlarmSetValuesPlotByTheirAlarmMode()
@@ -173,6 +173,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 JobTests.PlotOnce(dlg);
                 Assert.Equal(new[] { "CH1Alarm set value No.1|200", "CH1Alarm set value No.20|160", "CH1Alarm set value No.21|140" },
                     Trace(dlg).Where(series => series.Contains("Alarm")).Select(series => string.Join("|", series.Split('|').Take(2))));
+                short value = 0;
+                Assert.True(Ui.Get<TempTurningHandller>(dlg, "m_handller").GetAlarmVal(1, 1, ref value));
+                Assert.Equal(2000, value);
             }
         }
 
