@@ -11,7 +11,7 @@ using Xunit;
 namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.TempTurning.Tests
 {
     /// <summary>
-    /// One test a job (J1–J17), through the dialog as the host starts it.
+    /// One test a job, through the dialog as the host starts it.
     /// </summary>
     public class JobTests
     {
@@ -26,9 +26,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             return Ui.Get<Chart>(dlg, "m_chart_BufferMemory").Series.Single(series => "CH1Temperature process value" == series.Name);
         }
 
-        /// <summary>J1: Initialize selects the unit, reads the profile and the unit, builds the charts and grids.</summary>
+        /// <summary>Initialize selects the unit, reads the profile and the unit, builds the charts and grids.</summary>
         [Fact]
-        public void J01_StartShowsTheUnitItsRangeAndItsGrids()
+        public void StartShowsTheUnitItsRangeAndItsGrids()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -41,9 +41,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J2: the monitor timer shows the unit's values and codes, and follows them.</summary>
+        /// <summary>The monitor timer shows the unit's values and codes, and follows them.</summary>
         [Fact]
-        public void J02_MonitoringFollowsTheUnit()
+        public void MonitoringFollowsTheUnit()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -55,9 +55,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J3: plot start (menu) plots the device values on the chart every interval; the button stops it.</summary>
+        /// <summary>Plot start (menu) plots the device values on the chart every interval; the button stops it.</summary>
         [Fact]
-        public void J03_PlottingAddsThePointsEveryInterval()
+        public void PlottingAddsThePointsEveryInterval()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -72,9 +72,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J4: trace clear empties the charts.</summary>
+        /// <summary>Trace clear empties the charts.</summary>
         [Fact]
-        public void J04_TraceClearEmptiesTheCharts()
+        public void TraceClearEmptiesTheCharts()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -86,9 +86,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J5: a click on the chart shows the plotted values of that time in the grid.</summary>
+        /// <summary>A click on the chart shows the plotted values of that time in the grid.</summary>
         [Fact]
-        public void J05_ChartClickShowsThePlottedValues()
+        public void ChartClickShowsThePlottedValues()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -102,9 +102,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J6: the scrollbar moves both chart views, one second a step.</summary>
+        /// <summary>The scrollbar moves both chart views, one second a step.</summary>
         [Fact]
-        public void J06_ScrollbarMovesBothCharts()
+        public void ScrollbarMovesBothCharts()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -117,11 +117,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J7: File › Save writes the trace CSV.</summary>
+        /// <summary>File › Save writes the trace CSV.</summary>
         [Fact]
-        public void J07_SaveWritesTheTrace()
+        public void SaveWritesTheTrace()
         {
-            string path = Path.Combine(Path.GetTempPath(), "TempTurningJ07.csv");
+            string path = Path.Combine(Path.GetTempPath(), "TempTurningSave.csv");
             File.Delete(path);
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -138,15 +138,15 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         }
 
         /// <summary>
-        /// J8: File › Open reads a trace CSV back into the grid and the charts, and leaves the file
+        /// File › Open reads a trace CSV back into the grid and the charts, and leaves the file
         /// closed; a cancelled file dialog leaves the dialog as it was, and a column that matches no
         /// parameter is skipped.
         /// </summary>
         [Fact]
-        public void J08_OpenReadsATraceIntoGridAndCharts()
+        public void OpenReadsATraceIntoGridAndCharts()
         {
             string trace = Path.Combine(Ui.DataDir, "Trace.csv");
-            string unknownColumn = Path.Combine(Path.GetTempPath(), "TempTurningJ08.csv");
+            string unknownColumn = Path.Combine(Path.GetTempPath(), "TempTurningUnknownColumn.csv");
             File.WriteAllText(unknownColumn, File.ReadAllText(trace).Replace("CH1Temperature process value", "CH1Manipulated value (cooling)"));
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -170,9 +170,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J9: File › Close closes the dialog.</summary>
+        /// <summary>File › Close closes the dialog.</summary>
         [Fact]
-        public void J09_CloseMenuClosesTheDialog()
+        public void CloseMenuClosesTheDialog()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -181,9 +181,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J10: closing the dialog, shown modal as the host shows it, stops monitoring and the timers.</summary>
+        /// <summary>Closing the dialog, shown modal as the host shows it, stops monitoring and the timers.</summary>
         [Fact]
-        public void J10_ClosingStopsMonitoring()
+        public void ClosingStopsMonitoring()
         {
             using (TempTurningDlg dlg = Ui.Create())
             {
@@ -204,9 +204,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J11: the monitor screen setting dialog sets the axes, scale and plot interval.</summary>
+        /// <summary>The monitor screen setting dialog sets the axes, scale and plot interval.</summary>
         [Fact]
-        public void J11_MonitorSettingSetsAxesAndInterval()
+        public void MonitorSettingSetsAxesAndInterval()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -227,9 +227,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J12: monitor registration adds a CH1 parameter; OK takes it and the next tick shows it.</summary>
+        /// <summary>Monitor registration adds a CH1 parameter; OK takes it and the next tick shows it.</summary>
         [Fact]
-        public void J12_RegistrationAddsAParameter()
+        public void RegistrationAddsAParameter()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -239,9 +239,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J13: the grid's context menu: Off view, colour change and delete act on the clicked row.</summary>
+        /// <summary>The grid's context menu: Off view, colour change and delete act on the clicked row.</summary>
         [Fact]
-        public void J13_ContextMenuActsOnTheClickedRow()
+        public void ContextMenuActsOnTheClickedRow()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -259,9 +259,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J14: a value typed into an editable cell is written to the unit.</summary>
+        /// <summary>A value typed into an editable cell is written to the unit.</summary>
         [Fact]
-        public void J14_EditedCellIsWrittenToTheUnit()
+        public void EditedCellIsWrittenToTheUnit()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -272,9 +272,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J15: error clear asks, drives the reset command, the unit drops its error, and it reports.</summary>
+        /// <summary>Error clear asks, drives the reset command, the unit drops its error, and it reports.</summary>
         [Fact]
-        public void J15_ErrorClearResetsTheUnitError()
+        public void ErrorClearResetsTheUnitError()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -290,9 +290,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J16: error detail shows the profile's cause and solution for the unit's error code.</summary>
+        /// <summary>Error detail shows the profile's cause and solution for the unit's error code.</summary>
         [Fact]
-        public void J16_ErrorDetailShowsTheProfileText()
+        public void ErrorDetailShowsTheProfileText()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
@@ -309,9 +309,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
         }
 
-        /// <summary>J17: Option › Sensor select shows the sensor dialog and monitoring goes on after it.</summary>
+        /// <summary>Option › Sensor select shows the sensor dialog and monitoring goes on after it.</summary>
         [Fact]
-        public void J17_SensorSelectShowsTheSensorDialog()
+        public void SensorSelectShowsTheSensorDialog()
         {
             using (TempTurningDlg dlg = Ui.Start())
             {
