@@ -252,7 +252,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             string str_EngUnit = "";
 
             //チャートのya2の小数点用
-            bool b_Is_Dip = false;
+            bool b_Is_DecimalPoint = false;
 
             //１から始ってしまうチャートのデータポイントを0から始めるため
             System.Windows.Forms.DataVisualization.Charting.DataPoint datapoint = new System.Windows.Forms.DataVisualization.Charting.DataPoint();
@@ -303,67 +303,67 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     {
                         if (inputRanges[i] == key.Key) 
                         {
-                            // CC stays empty when the culture is none of the five listed.
+                            // separator stays empty when the culture is none of the five listed.
                             // IndexOf("") then returns 0, and the parse below cuts the wrong text
                             // or throws.
-                            string CC = "";
-                            int code = 1;
+                            string separator = "";
+                            int separatorLen = 1;
                             string culture = m_stringTable.GetCulture();
                             // The separator between the lower and upper bound in a range label
                             // depends on the UI language. Japanese and Chinese use the full-width
                             // tilde, Korean uses the ASCII tilde, and English uses " to ".
                             switch(culture){
                                 case PROFILE_CULTURE_JA:
-                                    CC = "～";
+                                    separator = PROFILE_ANALYSIS_JA;
                                     break;
                                 case PROFILE_CULTURE_EN:
-                                    CC = PROFILE_ANALYSIS_EN;
-                                    code = 4;
+                                    separator = PROFILE_ANALYSIS_EN;
+                                    separatorLen = 4;
                                     break;
                                 case PROFILE_CULTURE_KO:
-                                    CC = "~";
+                                    separator = PROFILE_ANALYSIS_KO;
                                     break;
                                 case PROFILE_CULTURE_ZH_CN:
-                                    CC = "～";
+                                    separator = PROFILE_ANALYSIS_ZH_CN;
                                     break;
                                 case PROFILE_CULTURE_ZH_HANT:
-                                    CC = "～";
+                                    separator = PROFILE_ANALYSIS_ZH_HANT;
                                     break;
                             }
                             string str = key.Value;
-                            int QQ = str.IndexOf("(");
-                            int Q = str.IndexOf(")");
-                            int CCC = str.IndexOf(CC);
+                            int openPos = str.IndexOf("(");
+                            int closePos = str.IndexOf(")");
+                            int separatorPos = str.IndexOf(separator);
                             // Takes the text between "(" and the range separator as the lower
                             // bound. For "(-200～850℃)" this gives "-200". If the separator is not
-                            // found, CCC is -1, the length goes negative and Substring throws.
-                            string QQQ = str.Substring(QQ + 1, CCC - (QQ + 1));
+                            // found, separatorPos is -1, the length goes negative and Substring throws.
+                            string minText = str.Substring(openPos + 1, separatorPos - (openPos + 1));
                             // Takes the text after the separator, up to ")", as the upper bound
-                            // with its unit still attached. "code" is the separator length: 4 for
+                            // with its unit still attached. separatorLen is the separator length: 4 for
                             // " to " and 1 for the single-character separators. For "(-200～850℃)"
                             // this gives "850℃".
-                            string QQC = str.Substring(CCC + code, Q - (CCC + code));
+                            string maxText = str.Substring(separatorPos + separatorLen, closePos - (separatorPos + separatorLen));
 
-                            if (QQC.Contains(m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.Str_TempTuning_TempCUnit)))
+                            if (maxText.Contains(m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.Str_TempTuning_TempCUnit)))
                             {
                                 m_engUnit_CHList[i] = ENUM_ENG_UNIT.ENG_UNIT_TEMP_C;
                                 // Removes one trailing character to strip the Celsius unit, so
                                 // "850℃" becomes "850". This relies on the unit string being
                                 // exactly one character at the end of the text.
-                                QQC = QQC.Substring(0, QQC.Length - 1);
+                                maxText = maxText.Substring(0, maxText.Length - 1);
                                 if (i == 0)
                                 {
                                     m_engUnit_Right = ENUM_ENG_UNIT.ENG_UNIT_TEMP_C;
                                     str_EngUnit = m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.Str_TempTuning_TempCUnit);
                                 }
                             }
-                            else if (QQC.Contains(m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.Str_TempTuning_TempFUnit)))
+                            else if (maxText.Contains(m_stringTable.GetString(Mileria.GXW3.Resource.StringTable.Managed.GXW3StringID.Str_TempTuning_TempFUnit)))
                             {
                                 m_engUnit_CHList[i] = ENUM_ENG_UNIT.ENG_UNIT_TEMP_F;
                                 // Removes two trailing characters for the Fahrenheit unit. This
                                 // relies on the unit string being two characters, for example
                                 // "°F".
-                                QQC = QQC.Substring(0, QQC.Length - 2);
+                                maxText = maxText.Substring(0, maxText.Length - 2);
                                 if (i == 0)
                                 {
                                     m_engUnit_Right = ENUM_ENG_UNIT.ENG_UNIT_TEMP_F;
@@ -371,13 +371,13 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                 }
                             }
 
-                            if (QQQ.Contains("."))
+                            if (minText.Contains("."))
                             {
                                 m_minInc_CHList[i] = ENUM_MIN_INC.MIN_INC_FIRST_PLACE;
                                 if (i == 0)
                                 {
                                     m_minInc_Right = ENUM_MIN_INC.MIN_INC_FIRST_PLACE;
-                                    b_Is_Dip = true;
+                                    b_Is_DecimalPoint = true;
 
                                 }
                             }
@@ -387,8 +387,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                 // Only channel 1 (i == 0) sets the chart's Y2 range. double.Parse
                                 // uses the current culture and throws on text it cannot read. If
                                 // no range entry matches channel 1, both values stay 0.
-                                MinValue = double.Parse(QQQ);
-                                MaxValue = double.Parse(QQC);
+                                MinValue = double.Parse(minText);
+                                MaxValue = double.Parse(maxText);
                             }
                             break;
                         }
@@ -425,7 +425,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     string str = "0";
 
                     //小数点かどうかを照合して小数点を打つ
-                    if (b_Is_Dip)
+                    if (b_Is_DecimalPoint)
                     {
                         str += ".0";
                     }
