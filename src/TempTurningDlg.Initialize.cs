@@ -163,12 +163,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             m_minInc_Left  = ENUM_MIN_INC.MIN_INC_ZERO;      //初回デフォルトの最小表示幅小数点以下表示なし
 
             // The plot interval is kept in milliseconds, so 5000.0 is 5 s.
-            m_dProtInterval = 5000.0;//初回デフォルトの）ロットインターバル
+            m_dProtInterval = TEMPTURNING_PROTTIMER_VAL;//初回デフォルトの）ロットインターバル
 
             // The per-channel unit and display-width arrays have four slots, one per channel
             // (0–3), to match the four range codes read in InitChart.
-            m_engUnit_CHList = new ENUM_ENG_UNIT[4];
-            m_minInc_CHList = new ENUM_MIN_INC[4];
+            m_engUnit_CHList = new ENUM_ENG_UNIT[TEMPTURNING_CH_MAX];
+            m_minInc_CHList = new ENUM_MIN_INC[TEMPTURNING_CH_MAX];
         }
 
         /// <summary>
