@@ -180,11 +180,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             m_handller = new TempTurningHandller();
 
             //端末上のTARGET指定のない接続中CPUを取得
-            Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.ST_GD2COMUIINTELLITOOL_UNITCODETYPE[] m_SupportCpus = UnitDB.GetSupportCpus();          //ユニットコード
+            Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.UnitToolCommonOperationController.ST_GD2COMUIINTELLITOOL_UNITCODETYPE[] supportCpus = UnitDB.GetSupportCpus();          //ユニットコード
 
             // If the user cancels unit selection, Initialize returns false before any DB, profile
             // or chart setup.
-            if (!m_handller.ShowUnitSelectDlg(m_SupportCpus))
+            if (!m_handller.ShowUnitSelectDlg(supportCpus))
             {
                 return false;
             }
@@ -451,7 +451,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 DummySeries.XValueType = System.Windows.Forms.DataVisualization.Charting.ChartValueType.DateTime;
 
                 //チャートの種類選択
-                if ((int)Targetchart == (int)ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR)
+                if (Targetchart == ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR)
                 {
                     DummySeries.YAxisType = System.Windows.Forms.DataVisualization.Charting.AxisType.Secondary;
                     DummySeries.ChartType = System.Windows.Forms.DataVisualization.Charting.SeriesChartType.Line;
@@ -481,7 +481,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     chart.Series[0].Points.Add(datapoint2);
 
 
-                    if ((int)Targetchart == (int)ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR)
+                    if (Targetchart == ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_MONITOR)
                     {
                         System.Windows.Forms.DataVisualization.Charting.Series DummySeries2 = new System.Windows.Forms.DataVisualization.Charting.Series();
                         DummySeries2.IsVisibleInLegend = false;
