@@ -271,18 +271,18 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                     YValue5[chIdx] = (Int16)(YValue5[chIdx] / Math.Pow(10, (int)m_minInc_CHList[chIdx]));
                                     if (m_handller.GetIsQMode() == true)
                                     {
-                                        short[] InputRange6 = new short[4];
-                                        if (!m_handller.GetCHInputRange(ref InputRange6))
+                                        short[] InputRange = new short[4];
+                                        if (!m_handller.GetCHInputRange(ref InputRange))
                                         {
                                             return ret;
                                         }
-                                        Int32[] RangeInfoMax6 = new Int32[2];
-                                        if (!m_handller.GetRangeInfo(chIdx, InputRange6[chIdx], m_handller.m_rangeInfoMax, ref RangeInfoMax6))
+                                        Int32[] RangeInfoMax = new Int32[2];
+                                        if (!m_handller.GetRangeInfo(chIdx, InputRange[chIdx], m_handller.m_rangeInfoMax, ref RangeInfoMax))
                                         {
                                             return ret;
                                         }
-                                        Int32[] RangeInfoMin6 = new Int32[2];
-                                        if (!m_handller.GetRangeInfo(chIdx, InputRange6[chIdx], m_handller.m_rangeInfoMin, ref RangeInfoMin6))
+                                        Int32[] RangeInfoMin = new Int32[2];
+                                        if (!m_handller.GetRangeInfo(chIdx, InputRange[chIdx], m_handller.m_rangeInfoMin, ref RangeInfoMin))
                                         {
                                             return ret;
                                         }
@@ -290,13 +290,13 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         // span. The span is |range min| plus range max, scaled by
                                         // minInc. For example, a min of -2000 and a max of 13000
                                         // with minInc 1 give a span of 1500.
-                                        double VriationWidth6 = (Math.Abs(RangeInfoMin6[0]) + RangeInfoMax6[1]) / Math.Pow(10, (int)m_minInc_CHList[chIdx]);
-                                        double VriationWidth7 = VriationWidth6 * (YValue / 100);
+                                        double RangeSpan = (Math.Abs(RangeInfoMin[0]) + RangeInfoMax[1]) / Math.Pow(10, (int)m_minInc_CHList[chIdx]);
+                                        double VriationWidth = RangeSpan * (YValue / 100);
                                         // The band is split half above and half below the target.
                                         // With a span of 1500, YValue 10 and a target of 100, the
                                         // width is 150, so the lines sit at 175 and 25.
-                                        double min6 = YValue5[chIdx] + (VriationWidth7 / 2);
-                                        double max6 = YValue5[chIdx] - (VriationWidth7 / 2);
+                                        double min6 = YValue5[chIdx] + (VriationWidth / 2);
+                                        double max6 = YValue5[chIdx] - (VriationWidth / 2);
                                         Chart.Series[iloop].Points.Add(new DataPoint(XValue, min6));
                                         Chart.Series[iloop + 1].Points.Add(new DataPoint(XValue, max6));
                                     }
@@ -326,28 +326,28 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
                                     if (m_handller.GetIsQMode() == true)
                                     {
-                                        short[] InputRange11 = new short[4];
-                                        if (!m_handller.GetCHInputRange(ref InputRange11))
+                                        short[] InputRange = new short[4];
+                                        if (!m_handller.GetCHInputRange(ref InputRange))
                                         {
                                             return ret;
                                         }
-                                        Int32[] RangeInfoMax11 = new Int32[2];
-                                        if (!m_handller.GetRangeInfo(chIdx, InputRange11[chIdx], m_handller.m_rangeInfoMax, ref RangeInfoMax11))
+                                        Int32[] RangeInfoMax = new Int32[2];
+                                        if (!m_handller.GetRangeInfo(chIdx, InputRange[chIdx], m_handller.m_rangeInfoMax, ref RangeInfoMax))
                                         {
                                             return ret;
                                         }
-                                        Int32[] RangeInfoMin11 = new Int32[2];
-                                        if (!m_handller.GetRangeInfo(chIdx, InputRange11[chIdx], m_handller.m_rangeInfoMin, ref RangeInfoMin11))
+                                        Int32[] RangeInfoMin = new Int32[2];
+                                        if (!m_handller.GetRangeInfo(chIdx, InputRange[chIdx], m_handller.m_rangeInfoMin, ref RangeInfoMin))
                                         {
                                             return ret;
                                         }
-                                        double VriationWidth11 = (Math.Abs(RangeInfoMin11[0]) + RangeInfoMax11[1]) / Math.Pow(10, (int)m_minInc_CHList[chIdx]);  // レンジ最大値からレンジ最小値を引く
-                                        double VriationWidth12 = VriationWidth11 * (YValue / 100);
+                                        double RangeSpan = (Math.Abs(RangeInfoMin[0]) + RangeInfoMax[1]) / Math.Pow(10, (int)m_minInc_CHList[chIdx]);  // レンジ最大値からレンジ最小値を引く
+                                        double VriationWidth = RangeSpan * (YValue / 100);
                                         // Unlike the sensitivity band, the dead band puts the full
                                         // width on each side. With a span of 1500, YValue 10 and a
                                         // target of 100 the lines are 250 and -50.
-                                        double min11 = YValue8[chIdx] + VriationWidth12;
-                                        double max11 = YValue8[chIdx] - VriationWidth12;
+                                        double min11 = YValue8[chIdx] + VriationWidth;
+                                        double max11 = YValue8[chIdx] - VriationWidth;
                                         Chart.Series[iloop].Points.Add(new DataPoint(XValue, min11));
                                         Chart.Series[iloop + 1].Points.Add(new DataPoint(XValue, max11));
                                     }
