@@ -457,8 +457,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 return;
             }
 
-            Int16 Code1 = 0;
-            Int16 Code2 = 0;
+            Int16 errCode = 0;
+            Int16 almCode = 0;
 
             // The timer is stopped before any work, so the DoEvents calls below cannot fire this
             // tick again. It is restarted only at the end of a successful pass. Leaving early, as
@@ -471,14 +471,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
 
             // エラー・アラームコード
-            if (false == m_handller.GetErrAlmCode(ref Code1, ref Code2))
+            if (false == m_handller.GetErrAlmCode(ref errCode, ref almCode))
             {
                 StopTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR);
                 ErrorClose();
                 return;
             }
-            m_label_ErrorCode.Text = ConvertToCodeString(Code1);
-            m_label_AlarmCode.Text = ConvertToCodeString(Code2);
+            m_label_ErrorCode.Text = ConvertToCodeString(errCode);
+            m_label_AlarmCode.Text = ConvertToCodeString(almCode);
 
             // Settings changed while the dialog was open, so the monitor is restarted with this
             // form and the grid is rebuilt before the next read.
@@ -502,7 +502,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             CellStyleSetting(ENUM_TARGET_GRID_KIND.TARGET_GRID_KIND_CONTROL_ORDER, ref m_stCtrlOrderGridDataList);
             Application.DoEvents();
             // The monitor cycle is fixed at 500 ms, whatever interval it was started with.
-            StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500);
+            StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
         }
 
         private void m_timer_Prot_Tick(object sender, EventArgs e)
