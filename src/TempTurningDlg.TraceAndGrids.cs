@@ -190,7 +190,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     return false;
                 }
 
-                Text = m_stringTable.GetString((GXW3StringID)2000000) + "(" + m_stringTable.GetString((GXW3StringID)2000003) + ")";
+                Text = m_stringTable.GetString(StringID.IDS_TEMPTURNING_FORM_TITLE) + "(" + m_stringTable.GetString(StringID.IDS_TEMPTURNING_MONITOR_MONITORING) + ")";
 
                 MenuItem_Sensor.Enabled = true;                 // センサメニュー
 
@@ -204,7 +204,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 m_handller.StopMonitor();
 
-                Text = m_stringTable.GetString((GXW3StringID)2000000);
+                Text = m_stringTable.GetString(StringID.IDS_TEMPTURNING_FORM_TITLE);
 
                 MenuItem_Sensor.Enabled = false;                 // センサメニュー
 
@@ -234,7 +234,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             List<Dictionary<int, State.Data>> TempAppendInfoList = new List<Dictionary<int, State.Data>>();
 
             // NODE（切削加工中制御状態モニタ）登録
-            m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, m_stringTable.GetString((GXW3StringID)2002000), 0);
+            m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_PARENT), 0);
 
             if (!m_handller.GetIsQMode())
             {
@@ -329,8 +329,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 int nCh = TempAppendInfoList[i].Keys.Min();
                 State.Data stF = TempAppendInfoList[i][nCh];
 
-                if (stF.szParamName != m_stringTable.GetString((GXW3StringID)2002002) &&
-                    stF.szParamName != m_stringTable.GetString((GXW3StringID)2002003))
+                if (stF.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE) &&
+                    stF.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE_MONITOR))
                 {
                     // Step back after removal so the element shifted into index i is still
                     // checked.
@@ -383,25 +383,25 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     // excludes one more name.
                     if (m_handller.GetIsQMode())
                     {
-                        if (TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002016) || //パターン開始トリガ1
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002017) || //パターン開始トリガ2
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002019) || //パターンステップカウント
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002026) || //パターン選択工程三方向連携状態
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002065) || //インモールドセンサ方向
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002066) || //（拡張用）
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002004) || //モード
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002005) || //パターンステップ
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002029) || //ウェイトリレー
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002030) || //アラームリレー
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002032) || //外部エラー
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002048) || //パターン選択工程在席部品状態
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002022) || //現在ステップ番号(融合機用)
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002023) || //パターン番号(融合機用)
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002021) || //パターン開始トリガ工程
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002049) || //パターン在席部品データ属性(融合機用)
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002018) || //使用OFNセンサ属性
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002058) || //インモールドセンサ使用チャンネル
-                            TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002025) || //パターン選択登録数
+                        if (TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ALARM_DEAD_ZONE) || //パターン開始トリガ1
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ALARM_DELAY_TIMES) || //パターン開始トリガ2
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TEMP_RISE_SOAK) || //パターンステップカウント
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_PROPORTIONALBAND) || //パターン選択工程三方向連携状態
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_HEAT_PROPORTIONALBAND) || //インモールドセンサ方向
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_COOL_PROPORTIONALBAND) || //（拡張用）
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_INTEGRATION_TIME) || //モード
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_DERIVATIVE_TIME) || //パターンステップ
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_MANUAL_RESEET) || //ウェイトリレー
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_CONTROL_CYCLE) || //アラームリレー
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_CONTROL_PARAM) || //外部エラー
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ROOP_DISCONNECT_TIME) || //パターン選択工程在席部品状態
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_MODE) || //現在ステップ番号(融合機用)
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_ERROR_TIME) || //パターン番号(融合機用)
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_BIAS) || //パターン開始トリガ工程
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ROOP_DISCONNECT_DEAD_BAND) || //パターン在席部品データ属性(融合機用)
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TEMP_RISE_RANGE) || //使用OFNセンサ属性
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VAL_RETURNTURN) || //インモールドセンサ使用チャンネル
+                            TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_OVER_SHOOT_STRENGTH) || //パターン選択登録数
                             AppendInfoFlg)
                         {
                             griddata.ParamData.Dispgraph = false;
@@ -409,23 +409,23 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     }
                     else
                     {
-                        if (TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002016) || //パターン開始トリガ1
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002017) || //パターン開始トリガ2
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002019) || //パターンステップカウント
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002026) || //パターン選択工程三方向連携状態
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002065) || //インモールドセンサ方向
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002066) || //（拡張用）
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002004) || //モード
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002005) || //パターンステップ
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002029) || //ウェイトリレー
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002030) || //アラームリレー
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002032) || //外部エラー
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002048) || //パターン選択工程在席部品状態
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002022) || //現在ステップ番号(融合機用)
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002023) || //パターン番号(融合機用)
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002021) || //パターン開始トリガ工程
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002058) || //インモールドセンサ使用チャンネル
-                           TargetValue.Value.szParamName == m_stringTable.GetString((GXW3StringID)2002025) || //パターン選択登録数
+                        if (TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ALARM_DEAD_ZONE) || //パターン開始トリガ1
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ALARM_DELAY_TIMES) || //パターン開始トリガ2
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TEMP_RISE_SOAK) || //パターンステップカウント
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_PROPORTIONALBAND) || //パターン選択工程三方向連携状態
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_HEAT_PROPORTIONALBAND) || //インモールドセンサ方向
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_COOL_PROPORTIONALBAND) || //（拡張用）
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_INTEGRATION_TIME) || //モード
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_DERIVATIVE_TIME) || //パターンステップ
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_MANUAL_RESEET) || //ウェイトリレー
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_CONTROL_CYCLE) || //アラームリレー
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_CONTROL_PARAM) || //外部エラー
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_ROOP_DISCONNECT_TIME) || //パターン選択工程在席部品状態
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_MODE) || //現在ステップ番号(融合機用)
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_ERROR_TIME) || //パターン番号(融合機用)
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_AT_BIAS) || //パターン開始トリガ工程
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VAL_RETURNTURN) || //インモールドセンサ使用チャンネル
+                           TargetValue.Value.szParamName == m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_OVER_SHOOT_STRENGTH) || //パターン選択登録数
                             AppendInfoFlg)
                         {
                             griddata.ParamData.Dispgraph = false;
@@ -551,7 +551,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             m_c1FlexGrid_MonStatus.Rows.RemoveRange(1, m_c1FlexGrid_MonStatus.Rows.Count - 1);
 
             // NODE（切削加工中制御状態モニタ）登録
-            m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, m_stringTable.GetString((GXW3StringID)2002000), 0);
+            m_handller.GridAddNodeItem(m_c1FlexGrid_MonStatus, m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_PARENT), 0);
             for (int i = 0; i < m_stMonParamGridDataList.Count; i++)
             {
                 // Common entries show the bare name; per-channel ones get a one-based "CH" prefix.
@@ -588,7 +588,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             String szCategoryName = "";
 
             // NODE（制御材料指令値）登録
-            m_handller.GridAddNodeItem(m_c1FlexGrid_ControlOrder, m_stringTable.GetString((GXW3StringID)2003000), 0);
+            m_handller.GridAddNodeItem(m_c1FlexGrid_ControlOrder, m_stringTable.GetString(StringID.IDS_TEMPTURNING_CONTROL_ORDER), 0);
 
             if (!m_handller.GetIsQMode())
             {
