@@ -594,7 +594,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             // Every timer was stopped before the dialog opened, but only the monitor timer is
             // restarted here, at 500 ms. The plot timer stays stopped. A DialogResult other than
             // OK or Cancel changes neither the list nor the row indices.
-            StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500d);
+            StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
         }
 
 

@@ -198,7 +198,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 m_button_ErrDetailDisp.Enabled = true;			//エラー詳細表示ボタン
 
                 // ティーチング画面のステータス定期処理の起動
-                StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500);
+                StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
             }
             else//ステータス:ON
             {
