@@ -403,7 +403,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             m_BasicInfo.traceInfoList = new List<ST_TRACE_INFO>();
 
             // 入力レンジ 1～4
-            short[] iTempRange = new Int16[4];
+            short[] iTempRange = new Int16[TEMPTURNING_CH_MAX];
 
 
             //入力レンジ
@@ -420,8 +420,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             stTempList1.Add((double)iTempRange[1]);
             stTempList1.Add((double)iTempRange[2]);
             stTempList1.Add((double)iTempRange[3]);
-            ST_TRACE_INFO stTempTransInfo = new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_InputRange), stTempList1);
-            m_BasicInfo.traceInfoList.Add(stTempTransInfo);
+            m_BasicInfo.traceInfoList.Add(new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_InputRange), stTempList1));
 
             List<double> stTempList2 = new List<double>();
             // The control mode is a single dialog value, so the same value is repeated four times
@@ -430,11 +429,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             stTempList2.Add((double)this.m_controlMode);
             stTempList2.Add((double)this.m_controlMode);
             stTempList2.Add((double)this.m_controlMode);
-            ST_TRACE_INFO stTempTransInfo2 = new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_CtrlMode), stTempList2);
-            m_BasicInfo.traceInfoList.Add(stTempTransInfo2);
+            m_BasicInfo.traceInfoList.Add(new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_CtrlMode), stTempList2));
 
             // 制御周期 1～4
-            short[] iTempCycle = new Int16[4];
+            short[] iTempCycle = new Int16[TEMPTURNING_CH_MAX];
 
             //制御周期
             if (!m_handller.GetControlCycle(ref iTempCycle))
@@ -448,8 +446,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             stTempList3.Add((double)iTempCycle[1]);
             stTempList3.Add((double)iTempCycle[2]);
             stTempList3.Add((double)iTempCycle[3]);
-            ST_TRACE_INFO stTempTransInfo3 = new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_CtrlCycle), stTempList3);
-            m_BasicInfo.traceInfoList.Add(stTempTransInfo3);
+            m_BasicInfo.traceInfoList.Add(new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_CtrlCycle), stTempList3));
 
 
             Int16 iTempInterval = 0;
@@ -474,8 +471,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             stTempList4.Add((double)iTempInterval);
             stTempList4.Add((double)iTempInterval);
 
-            ST_TRACE_INFO stTempTransInfo4 = new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_IntervalTime), stTempList4);
-            m_BasicInfo.traceInfoList.Add(stTempTransInfo4);
+            m_BasicInfo.traceInfoList.Add(new ST_TRACE_INFO(m_stringTable.GetString(GXW3StringID.USTR_IntervalTime), stTempList4));
 
             //外部入力 (ディジタルIN)A接/B接
             Int16[,] ioutput = new Int16[4, 4];
@@ -485,7 +481,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             // channels 1 to 4.
             for (Int16 iLoop = 0; iLoop < 4; iLoop++)
             {
-                List<double> stTempList_5 = new List<double>();
+                List<double> stAlarmModeList = new List<double>();
                 for (int jLoop = 0; jLoop < 4; jLoop++)
                 {
                     // The argument order here is channel first, then alarm number, the same order
@@ -496,12 +492,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         return;
                     }
 
-                    stTempList_5.Add((double)ioutput[iLoop, jLoop]);
+                    stAlarmModeList.Add((double)ioutput[iLoop, jLoop]);
                 }
 
                 // The format string receives the 1-based alarm number.
-                ST_TRACE_INFO stTempTransInfo_5 = new ST_TRACE_INFO(String.Format(m_stringTable.GetString(GXW3StringID.USTR_EnableDigitalSetting), iLoop + 1), stTempList_5);
-                m_BasicInfo.traceInfoList.Add(stTempTransInfo_5);
+                m_BasicInfo.traceInfoList.Add(new ST_TRACE_INFO(String.Format(m_stringTable.GetString(GXW3StringID.USTR_EnableDigitalSetting), iLoop + 1), stAlarmModeList));
             }
         }
         #endregion
@@ -542,7 +537,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
             else
             {
-                szCode = "0x" + string.Format(CODE_FORMAT, (System.Int32)code);
+                szCode = "0x" + string.Format(CODE_FORMAT, code);
             }
 
             return szCode;
