@@ -102,14 +102,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
 
             // X軸をスクロールします
-            TimeSpan tGraphStartDate = CurDate - m_ProtStart_DateTime;                              //トレースチャート表示開始からの経過時間
+            TimeSpan tGraphElapsed = CurDate - m_ProtStart_DateTime;                                //トレースチャート表示開始からの経過時間
             // ScaleView.Size is read as whole seconds here, so any fractional part of the view
             // size is dropped when building the span.
             TimeSpan tsgraphSize = new TimeSpan(0, 0, (int)m_chart_IOSignal.ChartAreas[0].AxisX.ScaleView.Size);
-            TimeSpan tspan = tGraphStartDate - tsgraphSize;
+            TimeSpan tspan = tGraphElapsed - tsgraphSize;
 
             // トレースポイントが表示可能範囲を超えている場合、表示をスライド
-            if (m_chart_IOSignal.ChartAreas[0].AxisX.ScaleView.Size < tGraphStartDate.TotalSeconds)
+            if (m_chart_IOSignal.ChartAreas[0].AxisX.ScaleView.Size < tGraphElapsed.TotalSeconds)
             {
                 // Seconds past the visible width, converted to OLE date units so the view origin
                 // slides right and keeps the newest point at the right edge.
@@ -327,10 +327,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 // Each dictionary is keyed by channel; the lowest key stands for the entry when
                 // the name is checked.
                 int nCh = TempAppendInfoList[i].Keys.Min();
-                State.Data stF = TempAppendInfoList[i][nCh];
+                State.Data stFirstData = TempAppendInfoList[i][nCh];
 
-                if (stF.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE) &&
-                    stF.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE_MONITOR))
+                if (stFirstData.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE) &&
+                    stFirstData.szParamName != m_stringTable.GetString(StringID.IDS_TEMPTURNING_PARAM_TARGET_VALUE_MONITOR))
                 {
                     // Step back after removal so the element shifted into index i is still
                     // checked.
@@ -497,7 +497,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     griddata.ParamData.Dictionary_ComboVal = TargetValue.Value.Dictionary_ComboVal;
                     // The colour follows the data row number (row count minus the header and node
                     // rows); rows past the eighth keep the default colour.
-                    switch ((int)(m_c1FlexGrid_MonStatus.Rows.Count - 2))
+                    switch (m_c1FlexGrid_MonStatus.Rows.Count - 2)
                     {
                         case 1:
                             griddata.ParamData.monitorColor = Color.Blue;
@@ -769,9 +769,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             string strMessage = m_stringTable.GetString(stringId);
 
             // メッセージ表示
-            DialogResult result = MessageBox.Show( strMessage, strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning );
-
-            return result;
+            return MessageBox.Show( strMessage, strTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Warning );
         }
 
         /// <summary>
