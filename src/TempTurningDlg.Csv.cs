@@ -591,14 +591,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             sw.Write("\r\n");
 
             //5行目 CH見出し
-            for (int iLoop = 0; iLoop <= 4; iLoop++)
+            for (int iLoop = 0; iLoop <= TEMPTURNING_CH_MAX; iLoop++)
             {
                 strWorkLine = "CH";
                 if (iLoop != 0)
                     strWorkLine += iLoop.ToString();
 
                 sw.Write(strWorkLine);
-                if (4 > iLoop)
+                if (TEMPTURNING_CH_MAX > iLoop)
                     sw.Write("\t");
             }
             sw.Write("\r\n");

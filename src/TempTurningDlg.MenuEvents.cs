@@ -526,7 +526,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             //モニタ更新中フラグ更新
             m_bMonChangeFlg = true;
             //ﾀｲﾏをﾘｾｯﾄする
-            this.StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500);
+            this.StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
         }
 
         /// <summary>ContextMenuItem ColorChange Clicked</summary>
