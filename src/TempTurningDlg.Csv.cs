@@ -568,8 +568,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             //2行目 取得日時
 
             //ファイルの中身ではなく該当ファイルが保存された日時を表示するように変更する
-            var strFileDate = File.GetCreationTime(csvPath);
-            strWorkLine = strFileDate.ToString();
+            strWorkLine = File.GetCreationTime(csvPath).ToString();
             strWorkLine = EncloseDoubleQuotesIfNeed(strWorkLine);
             sw.Write(strWorkLine);
             sw.Write("\r\n");
@@ -672,8 +671,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             sw.Write("\t");
             for (int iLoop = 0; iLoop < colorList.Count; iLoop++)
             {
-                var iColor = colorList[iLoop].ToArgb();
-                strWorkLine = iColor.ToString();
+                strWorkLine = colorList[iLoop].ToArgb().ToString();
                 sw.Write(strWorkLine);
                 if (colorList.Count - 1 > iLoop)
                     sw.Write("\t");//区切り文字を\t
@@ -707,8 +705,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     // written for that row.
                     if (isDate)
                     {
-                        DateTime _X = DateTime.FromOADate(m_chart_BufferMemory.Series[jLoop].Points[iLoop].XValue);
-                        strWorkLine = _X.ToString();
+                        strWorkLine = DateTime.FromOADate(m_chart_BufferMemory.Series[jLoop].Points[iLoop].XValue).ToString();
                         strWorkLine = EncloseDoubleQuotesIfNeed(strWorkLine);
                         sw.Write(strWorkLine);
                         sw.Write("\t");//区切り文字を\t

@@ -61,10 +61,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             string strFilePath = "";
 
             //Message Box(OK/Cancel) 
-            DialogResult AnsDlg = ShowExclamationMessage(GXW3StringID.TempTurningDlg_ID);
-
             //Choice YES Button
-            if (DialogResult.Yes == AnsDlg)
+            if (DialogResult.Yes == ShowExclamationMessage(GXW3StringID.TempTurningDlg_ID))
             {
                 //ファイルダイアログを開く
                 if (DialogResult.OK == ShowOpenDlg(ref strFilePath))
@@ -217,7 +215,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             }
 
             //ダイアログ呼び出し元で保持しているチャート表示項目を、モニター設定ダイアログで表示する
-            dlg.SetChartVal(m_chart_BufferMemory.ChartAreas[0].AxisX.MinorGrid.Interval, m_chart_BufferMemory.ChartAreas[0].AxisY.Minimum, m_chart_BufferMemory.ChartAreas[0].AxisY.Maximum, m_chart_BufferMemory.ChartAreas[0].AxisY2.Minimum, m_chart_BufferMemory.ChartAreas[0].AxisY2.Maximum, strEngUnit_Left, strEngUnit_Right, (double)m_dProtInterval / 1000);
+            dlg.SetChartVal(m_chart_BufferMemory.ChartAreas[0].AxisX.MinorGrid.Interval, m_chart_BufferMemory.ChartAreas[0].AxisY.Minimum, m_chart_BufferMemory.ChartAreas[0].AxisY.Maximum, m_chart_BufferMemory.ChartAreas[0].AxisY2.Minimum, m_chart_BufferMemory.ChartAreas[0].AxisY2.Maximum, strEngUnit_Left, strEngUnit_Right, m_dProtInterval / 1000);
 
             //画面を表示させ、その結果を取得
             DialogResult res = dlg.ShowDialog();
