@@ -435,12 +435,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
             // Set once a row has been removed. From then on each later list item's iRowIndex is
             // rewritten to its list position plus 2.
-            bool bKakinomi = false;
+            bool bRowDeleted = false;
             //Grid Dataを削除されたIndexと
             for (int i = 0; i < m_stMonParamGridDataList.Count; i++)
             {
                 //はまりの加数分だけ、indexを再度付け直します
-                if(bKakinomi)
+                if(bRowDeleted)
                 {
                     m_stMonParamGridDataList[i].ParamData.iRowIndex = i + 2;// indexは0始まりで、"間接名称" "直次目標値"分ははまるため、+2する
                 }
@@ -488,7 +488,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         }
 
                         //無事１行を削除したので、はまりの数を１増やす
-                        bKakinomi = true;
+                        bRowDeleted = true;
                     }
                 }
                 //CHを含んでいるパラメータの場合、"CH" + m_stMonParamGridData[i].iCH.ToString()"文字列を含めて比較し、表示パラメータ設定と対応がとれたら、行目指定する
@@ -515,7 +515,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         }
 
                         //無事１行を削除したので、はまりの数を１増やす
-                        bKakinomi = true;
+                        bRowDeleted = true;
                     }
                 }
             }
