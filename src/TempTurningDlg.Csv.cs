@@ -432,11 +432,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             var setColor = str.Split('\t');
             for (int iLoop = 1; iLoop < setColor.Length; iLoop++)
             {
-                int TempColor = 0;
-                int.TryParse(setColor[iLoop], out TempColor);
+                int iColorArgb = 0;
+                int.TryParse(setColor[iLoop], out iColorArgb);
                 // Colour field n belongs to the n-th column. ARGB values are signed ints,
                 // as written by Color.ToArgb, and a field that does not parse becomes 0.
-                traceInfoColumns[iLoop - 1].iColorArgb = TempColor;
+                traceInfoColumns[iLoop - 1].iColorArgb = iColorArgb;
             }
             if ((str = sr.ReadLine()) == null)
                 return;
@@ -445,12 +445,12 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             var setVisible = str.Split('\t');
             for (int iLoop = 1; iLoop < setVisible.Length; iLoop++)
             {
-                bool tempData = false;
+                bool bVisible = false;
                 // Only the exact text "True", as bool.ToString produces it, makes a series
                 // visible. Anything else hides it.
                 if ("True" == setVisible[iLoop])
-                    tempData = true;
-                traceInfoColumns[iLoop - 1].bVisible = tempData;
+                    bVisible = true;
+                traceInfoColumns[iLoop - 1].bVisible = bVisible;
             }
 
             //listで取得した色、表示状態をchartではなくモニタ設定のgridviewに反映する。
