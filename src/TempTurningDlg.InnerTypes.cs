@@ -133,15 +133,15 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             /// The colour starts as 0 and the column starts hidden. Only bAppendInfo comes from the
             /// caller.
             /// </summary>
-            public ST_COLUMN_INFO(int i, string p, ENUM_PARAM_GROUP c, ENUM_CHART_TYPE c2, bool a)
+            public ST_COLUMN_INFO(int iCH, string ParamName, ENUM_PARAM_GROUP category, ENUM_CHART_TYPE chartType, bool bAppendInfo)
             {
-                iCH          = i;
-                ParamName    = p;
-                category     = c;
-                chartType    = c2;
+                this.iCH         = iCH;
+                this.ParamName   = ParamName;
+                this.category    = category;
+                this.chartType   = chartType;
                 iColorArgb   = 0;
                 bVisible     = false;
-                bAppendInfo  = a; 
+                this.bAppendInfo = bAppendInfo;
             }
         }
         // ---------------------------
@@ -206,14 +206,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             /// <summary>
             /// グラフが追加されるときに、実施する処理
             /// </summary>
-            /// <param name="p">パラメータ名</param>
-            /// <param name="v">値</param>
-            public ST_TRACE_INFO(string p, List<double> v)
+            /// <param name="ParamName">パラメータ名</param>
+            /// <param name="Values">値</param>
+            public ST_TRACE_INFO(string ParamName, List<double> Values)
             {
-                ParamName = p;
+                this.ParamName = ParamName;
                 // The list is stored by reference, so the caller's later changes to it show up
                 // here.
-                Values    = v;
+                this.Values    = Values;
             }
         }
         /// <summary>
