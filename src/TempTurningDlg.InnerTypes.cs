@@ -268,7 +268,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     // Only the width ratio drives scaling; height changes leave the columns alone.
                     // Example: a panel first 400 wide and now 600 gives 1.5, so an 80-pixel column
                     // becomes 120.
-                    double percent = (double)(((double)currentWidth / (double)(initWidth)));
+                    double dRatio = (double)currentWidth / initWidth;
 
                     int iResult = 0;
 
@@ -278,7 +278,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         // widths, so repeated resizes don't compound rounding. The snapshot needs
                         // at least as many entries as the grid has columns. The int cast
                         // truncates, so 85 * 1.5 = 127.5 becomes 127.
-                        iResult = (int)(gridSizeInfo.colWidth[i] * percent);
+                        iResult = (int)(gridSizeInfo.colWidth[i] * dRatio);
 
                         // A small base width at a small ratio can truncate to zero, for example 3
                         // * 0.2 = 0.6 becomes 0. Clamping to 1 keeps every column at least one
