@@ -71,7 +71,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 					errDetailDlg.SetShowAlarmDetail(stAlarmInfo.iAlarmCode, stAlarmInfo.szCause, stAlarmInfo.szSolution);
 				}
 				errDetailDlg.ShowDialog(this);
-				StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500);
+				StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
 			}
 		}
 
@@ -99,7 +99,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 					ShowInfoMessage(GXW3StringID.IDMSG_TEMPTURNING_CLEARERROR_SUCCESS);
 				}
 			}
-			StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, 500);
+			StartTimer(ENUM_ID_TIMER_KIND.ID_TIMER_MONITOR, TEMPTURNING_MONITORTIMER_VAL);
 			#endregion
 		}
 		#endregion
@@ -242,7 +242,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 10:
 							case 12:
 							case 13:
-								Int16[] lowerLimitDeviationMonitorValue = new Int16[4];
+								Int16[] lowerLimitDeviationMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 								if (!m_handller.GetCHTargetValMonitor(ref lowerLimitDeviationMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -260,7 +260,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 6:
 							case 11:
 							case 14:
-								Int16[] upperLimitDeviationMonitorValue = new Int16[4];
+								Int16[] upperLimitDeviationMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 								if (!m_handller.GetCHTargetValMonitor(ref upperLimitDeviationMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -275,7 +275,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 20:
 							case 22:
 							case 23:
-								Int16[] lowerLimitMonitorValue = new Int16[4];
+								Int16[] lowerLimitMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 								if (!m_handller.GetCHTargetValSet(ref lowerLimitMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -288,7 +288,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 							case 18:
 							case 21:
 							case 24:
-								Int16[] upperLimitMonitorValue = new Int16[4];
+								Int16[] upperLimitMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 								if (!m_handller.GetCHTargetValSet(ref upperLimitMonitorValue))
 								{
 									System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -301,7 +301,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						break;
 					case ENUM_PROT_WAY.PROT_WAY_ADJUST_SENSITIVITY:
 						//設定範囲範囲内化するには偏差 * 2
-						Int16[] adjustSenseMonitorValue = new Int16[4];
+						Int16[] adjustSenseMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 						if (!m_handller.GetCHTargetValMonitor(ref adjustSenseMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -311,7 +311,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
 						if (m_handller.GetIsQMode())
 						{
-							Int16[] MonitorValue = new Int16[4];
+							Int16[] MonitorValue = new Int16[TEMPTURNING_CH_MAX];
 							if (!m_handller.GetCHInputRange(ref MonitorValue))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -350,7 +350,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						break;
 					case ENUM_PROT_WAY.PROT_WAY_ROOP_DISCONNECT_DEAD_BAND:
 						//死線内
-						Int16[] BandMonitorValue = new Int16[4];
+						Int16[] BandMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 						if (!m_handller.GetCHTargetValMonitor(ref BandMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -360,7 +360,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
 						if (m_handller.GetIsQMode())
 						{
-							Int16[] MonitorValue = new Int16[4];
+							Int16[] MonitorValue = new Int16[TEMPTURNING_CH_MAX];
 							if (!m_handller.GetCHInputRange(ref MonitorValue))
 							{
 								System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
@@ -391,7 +391,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 						}
 						break;
 					case ENUM_PROT_WAY.PROT_WAY_NOISE_JUDGE_POSITION:
-						Int16[] judgeMonitorValue = new Int16[4];
+						Int16[] judgeMonitorValue = new Int16[TEMPTURNING_CH_MAX];
 						if (!m_handller.GetCHTargetValMonitor(ref judgeMonitorValue))
 						{
 							System.Windows.Forms.MessageBox.Show(m_stringTable.GetString(GXW3StringID.IDCAP_MSGBOX_TITLE_ERROR));
