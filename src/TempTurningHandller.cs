@@ -987,10 +987,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         {
             int ecd = 0;
             //モニタリング停止
-            bool bTrans = m_dzClient.MMRandomDeviceStop(ref ecd);
-            bool bTrans1 = m_dzClient.MMRandomDeviceDeleteAll(ref ecd);
+            bool bStop = m_dzClient.MMRandomDeviceStop(ref ecd);
+            bool bDeleteAll = m_dzClient.MMRandomDeviceDeleteAll(ref ecd);
             m_bisCabMonitor = false;
-            if (false == bTrans1 || false == bTrans)
+            if (false == bDeleteAll || false == bStop)
             {
                 return false;
             }
