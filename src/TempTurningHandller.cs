@@ -700,7 +700,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// <summary>
         ///     アラーム値の読み込み
         /// </summary>
-        public bool GetAlarmVal(int iCH, short AlarmNo, ref short sAlarmMode)
+        public bool GetAlarmVal(int iCH, short AlarmNo, ref short sAlarmVal)
         {
             bool result = false;
             string szAddress = "";
@@ -728,7 +728,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     uint uiTarget = 0;
                     result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
-                    sAlarmMode = (short)uiTarget;
+                    sAlarmVal = (short)uiTarget;
                     Close(DEVICE_IO_TYPE.READ);
                 }
             }
@@ -2024,7 +2024,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// <summary>
         ///     演算間隔モードの読み込み
         /// </summary>
-        public bool GetIntervalMode(ref short sInputRange)
+        public bool GetIntervalMode(ref short sIntervalMode)
         {
             bool result = false;
 
@@ -2037,7 +2037,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     uint uiTarget = 0;
                     result = Read(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, ref uiTarget);
-                    sInputRange = (short)uiTarget;
+                    sIntervalMode = (short)uiTarget;
                     Close(DEVICE_IO_TYPE.READ);
                 }
             }
