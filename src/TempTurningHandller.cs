@@ -866,14 +866,14 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 			{
 				return false;
             }
-            List<string> addr1ListX = new List<string>();
-            List<string> addr1ListW = new List<string>();
-            List<string> addr1ListD = new List<string>();
-            List<string> addr1ListQ = new List<string>();
+            List<string> addrListX = new List<string>();
+            List<string> addrListW = new List<string>();
+            List<string> addrListD = new List<string>();
+            List<string> addrListQ = new List<string>();
             // 各デバイスリスト作成
-            tempTurningDlg.MakeDeviceList(ref addr1ListX, ref addr1ListW, ref addr1ListD, ref addr1ListQ);
+            tempTurningDlg.MakeDeviceList(ref addrListX, ref addrListW, ref addrListD, ref addrListQ);
             // モニタースタート
-            if (false == StartCabMonitor(addr1ListX, addr1ListW, addr1ListD, addr1ListQ,
+            if (false == StartCabMonitor(addrListX, addrListW, addrListD, addrListQ,
                 TEMPTURNING_CABMONITOR_TIMER))
             {
                 return false;
@@ -952,11 +952,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 sb.AppendFormat(MONITOR_DEVICE_FORMAT, addr)).ToString();
 
             // モニタセットダブルワードデバイス名
-            string szDeviceListDWordWord = DwordaddrList.Aggregate(new StringBuilder(), (StringBuilder sb, string addr) =>
+            string szDeviceListDWord = DwordaddrList.Aggregate(new StringBuilder(), (StringBuilder sb, string addr) =>
                  sb.AppendFormat(MONITOR_DEVICE_FORMAT, addr)).ToString();
 
             // モニタセットクロススーワードデバイス名
-            string szDeviceListQWordWord = QwordaddrList.Aggregate(new StringBuilder(), (StringBuilder sb, string addr) =>
+            string szDeviceListQWord = QwordaddrList.Aggregate(new StringBuilder(), (StringBuilder sb, string addr) =>
                  sb.AppendFormat(MONITOR_DEVICE_FORMAT, addr)).ToString();
 
             // The open flag is set only after the open succeeded and the name lists are built.
@@ -967,7 +967,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 //モニタリング開始
                 bool bTrans = m_dzClient.MMRandomDeviceStart(m_ulBitLength, m_ulWordLength,
                     m_ulDwordLength, m_ulQwordLength, szDeviceListBit, szDeviceListWord,
-                    szDeviceListDWordWord, szDeviceListQWordWord, ref ecd);
+                    szDeviceListDWord, szDeviceListQWord, ref ecd);
                 if (!bTrans)
                 {
                     StopMonitor();
