@@ -1807,10 +1807,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// <returns>false:失敗、true：成功</returns>
         public bool WriteBufferMemoryData(uint addr, int val)
         {
-            string addr0 = "";
+            string szAddress = "";
 
             // 指定タイプ目的でデバイスアドレス保持クラスで判定
-            addr0 = m_unitDB.GetDeviceAddr(GetStartIO(), addr);
+            szAddress = m_unitDB.GetDeviceAddr(GetStartIO(), addr);
             // デバイスのオープンクローズで囲む
             bool bRet = false;
             bRet = Open(DEVICE_IO_TYPE.Write);
@@ -1818,8 +1818,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             {
                 // A negative val is reinterpreted as unsigned and then cut to 16 bits in Write.
                 // For example, -1 becomes 0xFFFF, which is the two's-complement word for -1.
-                uint Value = (uint)val;
-                bRet = Write(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, addr0, Value);//Y書き込み
+                bRet = Write(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_WORD, szAddress, (uint)val);//Y書き込み
                 Close(DEVICE_IO_TYPE.Write);
             }
 
@@ -1832,19 +1831,18 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// </summary>
         public bool WriteBufferMemoryData_Sepalate(double addr, int val)
         {
-            string MnetAddr = "";
+            string szAddress = "";
 
             // 指定タイプ目的でデバイスアドレス保持クラスで判定
-            MnetAddr = m_unitDB.GetDeviceAddr_Sepalate(GetStartIO(), addr);
+            szAddress = m_unitDB.GetDeviceAddr_Sepalate(GetStartIO(), addr);
             // デバイスのオープンクローズで囲む
             bool bRet = false;
             bRet = Open(DEVICE_IO_TYPE.Write);
             if (true == bRet)
             {
-                uint Value = (uint)val;
                 // Even though the method is named for buffer memory, this writes as a bit, at the
                 // address built by GetDeviceAddr_Sepalate.
-                bRet = Write(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_BIT, MnetAddr, Value);//Y書き込み
+                bRet = Write(TEMPTURNING_DEVICE_RW_DATATYPE.TEMPTURNING_DEVICE_RW_BIT, szAddress, (uint)val);//Y書き込み
                 Close(DEVICE_IO_TYPE.Write);
             }
 
