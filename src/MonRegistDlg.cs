@@ -53,9 +53,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             // keeping the name set above. Other cultures keep the designer's size.
             if ("ko-KR" == m_stringTable.GetCulture() || "zh-TW" == m_stringTable.GetCulture())
             {
-                int size;
-                size = 8;
-                Font = new System.Drawing.Font(Font.Name, size, Font.Style, System.Drawing.GraphicsUnit.Point, Font.GdiCharSet, Font.GdiVerticalFont);
+                Font = new System.Drawing.Font(Font.Name, 8, Font.Style, System.Drawing.GraphicsUnit.Point, Font.GdiCharSet, Font.GdiVerticalFont);
             }
 
             // 初期化処理
