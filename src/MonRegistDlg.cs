@@ -1580,10 +1580,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// </summary>
         private void m_c1FlexGrid_LeftTree_ForCH_BeforeEdit(object sender, RowColEventArgs e)
         {
-            // The variable named row holds e.Col. Column 2, the R/W text, is never editable. The
+            // Column 2, the R/W text, is never editable. The
             // designer attaches this handler to the CH1 left grid.
-            int row = e.Col;
-            if (row.Equals(2))
+            if (e.Col.Equals(2))
             {
                 e.Cancel = true;
             }
@@ -1595,9 +1594,8 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         private void m_c1FlexGrid_LeftTree_ForCT_BeforeEdit(object sender, RowColEventArgs e)
         {
             // R/W列は編集不可
-            int row = e.Col;
             // The designer attaches this handler to the common left grid.
-            if (row.Equals(2))
+            if (e.Col.Equals(2))
             {
                 e.Cancel = true;
             }
