@@ -267,10 +267,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         C1_LeftTree_Grid = (C1FlexGrid)m_panel_Common.Controls["m_c1FlexGrid_LeftTree_Common"];
 
                         // 同じグループがあるかどうか
-                        for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                         {
                             // A group row is recognised only by its displayed text in column 0.
-                            if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
+                            if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
                             {
                                 isSameString = true;
                                 break;
@@ -298,9 +298,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                     {
                         case ENUM_PARAM_GROUP.PARAM_GROUP_CTRL_PARAM:             // 制御パラメータ
                             bool isSamePARAM_CTRL = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002033))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002033))
                                 {
                                     isSamePARAM_CTRL = true;
                                     break;
@@ -314,9 +314,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_INPUT_SIGNAL:           // 入力信号
                             bool isSameINPUTSIGNAL = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
                                 {
                                     isSameINPUTSIGNAL = true;
                                     break;
@@ -330,9 +330,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_LIMITOR:                // リミッタ
                             bool isSamePARAM_GROUP_LIMITOR = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002035))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002035))
                                 {
                                     isSamePARAM_GROUP_LIMITOR = true;
                                     break;
@@ -346,9 +346,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_ALARM:                  // アラーム
                             bool isSameALARM = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002036))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002036))
                                 {
                                     isSameALARM = true;
                                     break;
@@ -362,9 +362,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_ROOP_DIRECT:            // ループ直接操作
                             bool isSamePARAM_GROUP_ROOP_DIRECT = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002037))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002037))
                                 {
                                     isSamePARAM_GROUP_ROOP_DIRECT = true;
                                     break;
@@ -378,9 +378,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_RISE_TEMP:              // 昇温制御
                             bool isSamePARAM_GROUP_RISE_TEMP = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002038))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002038))
                                 {
                                     isSamePARAM_GROUP_RISE_TEMP = true;
                                     break;
@@ -394,9 +394,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_RISE_TEMP_SAME:         // 昇温制御（同調時）
                             bool isSamePARAM_GROUP_RISE_TEMP_SAME = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002039))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002039))
                                 {
                                     isSamePARAM_GROUP_RISE_TEMP_SAME = true;
                                     break;
@@ -410,9 +410,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_AUTO_TURNING:           // オートチューニング
                             bool isSamePARAM_GROUP_AUTO_TURNING = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002040))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002040))
                                 {
                                     isSamePARAM_GROUP_AUTO_TURNING = true;
                                     break;
@@ -426,9 +426,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_DISTURB_SUPPRESSION:    // 外乱抑制
                             bool isSamePARAM_GROUP_DISTURB_SUPPRESSION = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002041))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002041))
                                 {
                                     isSamePARAM_GROUP_DISTURB_SUPPRESSION = true;
                                     break;
@@ -442,9 +442,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                             break;
                         case ENUM_PARAM_GROUP.PARAM_GROUP_OVER_SHOOT:             // オーバーシュート抑制
                             bool isSamePARAM_GROUP_OVER_SHOOT = false;
-                            for (int radek = 0; radek < C1_LeftTree_Grid.Rows.Count - 1; radek++)
+                            for (int row = 0; row < C1_LeftTree_Grid.Rows.Count - 1; row++)
                             {
-                                if ((string)C1_LeftTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002042))
+                                if ((string)C1_LeftTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002042))
                                 {
                                     isSamePARAM_GROUP_OVER_SHOOT = true;
                                     break;
@@ -583,9 +583,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                 {
                     case ENUM_PARAM_GROUP.PARAM_GROUP_CTRL_PARAM:             // 制御パラメータ
                         bool isSamePARAM_CTRL = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002033))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002033))
                             {
                                 isSamePARAM_CTRL = true;
                                 break;
@@ -599,9 +599,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_INPUT_SIGNAL:           // 入力信号
                         bool isSameINPUTSIGNAL = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002034))
                             {
                                 isSameINPUTSIGNAL = true;
                                 break;
@@ -615,9 +615,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_LIMITOR:                // リミッタ
                         bool isSamePARAM_GROUP_LIMITOR = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002035))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002035))
                             {
                                 isSamePARAM_GROUP_LIMITOR = true;
                                 break;
@@ -631,9 +631,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_ALARM:                  // アラーム
                         bool isSameALARM = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002036))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002036))
                             {
                                 isSameALARM = true;
                                 break;
@@ -647,9 +647,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_ROOP_DIRECT:            // ループ直接操作
                         bool isSamePARAM_GROUP_ROOP_DIRECT = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002037))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002037))
                             {
                                 isSamePARAM_GROUP_ROOP_DIRECT = true;
                                 break;
@@ -663,9 +663,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_RISE_TEMP:              // 昇温制御
                         bool isSamePARAM_GROUP_RISE_TEMP = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002038))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002038))
                             {
                                 isSamePARAM_GROUP_RISE_TEMP = true;
                                 break;
@@ -679,9 +679,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_RISE_TEMP_SAME:         // 昇温制御（同調時）
                         bool isSamePARAM_GROUP_RISE_TEMP_SAME = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002039))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002039))
                             {
                                 isSamePARAM_GROUP_RISE_TEMP_SAME = true;
                                 break;
@@ -695,9 +695,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_AUTO_TURNING:           // オートチューニング
                         bool isSamePARAM_GROUP_AUTO_TURNING = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002040))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002040))
                             {
                                 isSamePARAM_GROUP_AUTO_TURNING = true;
                                 break;
@@ -711,9 +711,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_DISTURB_SUPPRESSION:    // 外乱抑制
                         bool isSamePARAM_GROUP_DISTURB_SUPPRESSION = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002041))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002041))
                             {
                                 isSamePARAM_GROUP_DISTURB_SUPPRESSION = true;
                                 break;
@@ -727,9 +727,9 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                         break;
                     case ENUM_PARAM_GROUP.PARAM_GROUP_OVER_SHOOT:             // オーバーシュート抑制
                         bool isSamePARAM_GROUP_OVER_SHOOT = false;
-                        for (int radek = 0; radek < C1_RightTree_Grid.Rows.Count - 1; radek++)
+                        for (int row = 0; row < C1_RightTree_Grid.Rows.Count - 1; row++)
                         {
-                            if ((string)C1_RightTree_Grid[radek, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002042))
+                            if ((string)C1_RightTree_Grid[row, 0] == m_stringTable.GetString(GXW3StringID.GXW3_ID2002042))
                             {
                                 isSamePARAM_GROUP_OVER_SHOOT = true;
                                 break;
