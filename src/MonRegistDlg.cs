@@ -1037,10 +1037,10 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         // Clamped so that the common panel (iCH 0) reads channel
                                         // 1's input-range unit and minimum increment. CH3 reads
                                         // index 2. Both lists on the parent are indexed this way.
-                                        int int_iCh = iCH - 1;
-                                        if (0 > int_iCh)
+                                        int iChIndex = iCH - 1;
+                                        if (0 > iChIndex)
                                         {
-                                            int_iCh = 0;
+                                            iChIndex = 0;
                                         }
 
                                         // ENG_UNIT_INPUTRANGE in the parameter table means the
@@ -1048,7 +1048,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         // dialog; any other value is copied as it is.
                                         if (ENUM_ENG_UNIT.ENG_UNIT_INPUTRANGE == kvp.Value.engUnit)
                                         {
-                                            stWriteMonData.ParamData.Data_EngUnit = m_Parent.m_engUnit_CHList[int_iCh];
+                                            stWriteMonData.ParamData.Data_EngUnit = m_Parent.m_engUnit_CHList[iChIndex];
                                         }
                                         else
                                         {
@@ -1059,7 +1059,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         // above.
                                         if (ENUM_MIN_INC.MIN_INC_INPUTRANGE == kvp.Value.minInc)
                                         {
-                                            stWriteMonData.ParamData.Data_MinInc = m_Parent.m_minInc_CHList[int_iCh];
+                                            stWriteMonData.ParamData.Data_MinInc = m_Parent.m_minInc_CHList[iChIndex];
                                         }
                                         else
                                         {
