@@ -1132,7 +1132,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         // to 1 and row B inserts at 1, giving A, B, C. If no entry
                                         // for this channel exists yet, the index ends at Count and
                                         // the entry is appended.
-                                        for (int continueName = 0; continueName < c1FrexGrid_Add.Rows.Count; continueName++)
+                                        for (int row = 0; row < c1FrexGrid_Add.Rows.Count; row++)
                                         {
                                             for (; Continue_index < m_stMonDataList.Count; Continue_index++)
                                             {
@@ -1144,11 +1144,11 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
                                             if (Continue_index < m_stMonDataList.Count)
                                             {
-                                                if (m_stMonDataList[Continue_index].ParamData.szParamName == (string)c1FrexGrid_Add[continueName, 0])
+                                                if (m_stMonDataList[Continue_index].ParamData.szParamName == (string)c1FrexGrid_Add[row, 0])
                                                 {
                                                     for (; Continue_index < m_stMonDataList.Count; Continue_index++)
                                                     {
-                                                        if (m_stMonDataList[Continue_index].ParamData.szParamName != (string)c1FrexGrid_Add[continueName, 0])
+                                                        if (m_stMonDataList[Continue_index].ParamData.szParamName != (string)c1FrexGrid_Add[row, 0])
                                                         {
                                                             break;
                                                         }
@@ -1156,7 +1156,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                                 }
                                             }
 
-                                            if (stWriteMonData.ParamData.szParamName == (string)c1FrexGrid_Add[continueName, 0])
+                                            if (stWriteMonData.ParamData.szParamName == (string)c1FrexGrid_Add[row, 0])
                                             {
                                                 // Insert at Count appends. The new name was read
                                                 // from row index of this same grid, so the scan
