@@ -17,7 +17,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
         /// </summary>
         public static string Start(string unitFile, out bool initialized)
         {
-            string unit = Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT");
+            string previousUnitFile = Environment.GetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT");
             Environment.SetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT", Path.Combine(Ui.DataDir, unitFile));
             AppDomain domain = AppDomain.CreateDomain(unitFile, null, AppDomain.CurrentDomain.SetupInformation);
             try
@@ -27,7 +27,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             finally
             {
                 AppDomain.Unload(domain);
-                Environment.SetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT", unit);
+                Environment.SetEnvironmentVariable("TEMPTURNING_SIMULATED_UNIT", previousUnitFile);
             }
         }
 
