@@ -168,7 +168,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         case 10:
                                         case 12:
                                         case 13:
-                                            short[] YValue1 = new short[4];
+                                            short[] YValue1 = new short[TEMPTURNING_CH_MAX];
                                             Application.DoEvents();
                                             if (!m_handller.GetCHTargetValMonitor(ref YValue1))
                                             {
@@ -191,7 +191,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         case 6:
                                         case 11:
                                         case 14:
-                                            short[] YValue2 = new short[4];
+                                            short[] YValue2 = new short[TEMPTURNING_CH_MAX];
                                             Application.DoEvents();
                                             if (!m_handller.GetCHTargetValMonitor(ref YValue2))
                                             {
@@ -220,7 +220,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         case 20:
                                         case 22:
                                         case 23:
-                                            short[] YValue3 = new short[4];
+                                            short[] YValue3 = new short[TEMPTURNING_CH_MAX];
                                             Application.DoEvents();
                                             if (!m_handller.GetCHTargetValSet(ref YValue3))
                                             {
@@ -238,7 +238,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                         case 18:
                                         case 21:
                                         case 24:
-                                            short[] YValue4 = new short[4];
+                                            short[] YValue4 = new short[TEMPTURNING_CH_MAX];
                                             Application.DoEvents();
                                             if (!m_handller.GetCHTargetValSet(ref YValue4))
                                             {
@@ -262,7 +262,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                     }
                                     break;
                                 case ENUM_PROT_WAY.PROT_WAY_ADJUST_SENSITIVITY:
-                                    short[] YValue5 = new short[4];
+                                    short[] YValue5 = new short[TEMPTURNING_CH_MAX];
                                     Application.DoEvents();
                                     if (!m_handller.GetCHTargetValSet(ref YValue5))
                                     {
@@ -271,7 +271,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                     YValue5[chIdx] = (Int16)(YValue5[chIdx] / Math.Pow(10, (int)m_minInc_CHList[chIdx]));
                                     if (m_handller.GetIsQMode() == true)
                                     {
-                                        short[] InputRange = new short[4];
+                                        short[] InputRange = new short[TEMPTURNING_CH_MAX];
                                         if (!m_handller.GetCHInputRange(ref InputRange))
                                         {
                                             return ret;
@@ -316,7 +316,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                     Application.DoEvents();
                                     break;
                                 case ENUM_PROT_WAY.PROT_WAY_ROOP_DISCONNECT_DEAD_BAND:
-                                    short[] YValue8 = new short[4];
+                                    short[] YValue8 = new short[TEMPTURNING_CH_MAX];
                                     Application.DoEvents();
                                     if (!m_handller.GetCHTargetValSet(ref YValue8))
                                     {
@@ -326,7 +326,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
 
                                     if (m_handller.GetIsQMode() == true)
                                     {
-                                        short[] InputRange = new short[4];
+                                        short[] InputRange = new short[TEMPTURNING_CH_MAX];
                                         if (!m_handller.GetCHInputRange(ref InputRange))
                                         {
                                             return ret;
@@ -366,7 +366,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
                                     Application.DoEvents();
                                     break;
                                 case ENUM_PROT_WAY.PROT_WAY_NOISE_JUDGE_POSITION:
-                                    short[] YValue9 = new short[4];
+                                    short[] YValue9 = new short[TEMPTURNING_CH_MAX];
                                     Application.DoEvents();
                                     if (!m_handller.GetCHTargetValSet(ref YValue9))
                                     {

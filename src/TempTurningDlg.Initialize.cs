@@ -278,7 +278,7 @@ namespace Mileria.GXW3.Dialog.UnitTool.UnitToolOperation.Managed.UnitToolGroup.T
             // only on the first setup. A trace clear leaves the existing axis settings alone.
             if ((m_chart_BufferMemory == chart) && !bTraceClearReqest)
             {
-                short[] inputRanges = new short[4];//構造体に与える引数
+                short[] inputRanges = new short[TEMPTURNING_CH_MAX];//構造体に与える引数
 
                 // Fills inputRanges with each channel's range code. If the read fails, the method
                 // stops before any series is added.
